@@ -1,0 +1,140 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Access
+{
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed partial class DispComboBoxEvents_SinkHelper
+    {
+        internal DispComboBoxEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_BeforeUpdateDelegate = null;
+            this.m_AfterUpdateDelegate = null;
+            this.m_ChangeDelegate = null;
+            this.m_NotInListDelegate = null;
+            this.m_EnterDelegate = null;
+            this.m_ExitDelegate = null;
+            this.m_GotFocusDelegate = null;
+            this.m_LostFocusDelegate = null;
+            this.m_ClickDelegate = null;
+            this.m_DblClickDelegate = null;
+            this.m_MouseDownDelegate = null;
+            this.m_MouseMoveDelegate = null;
+            this.m_MouseUpDelegate = null;
+            this.m_KeyDownDelegate = null;
+            this.m_KeyPressDelegate = null;
+            this.m_KeyUpDelegate = null;
+            this.m_DirtyDelegate = null;
+            this.m_UndoDelegate = null;
+        }
+
+        public void BeforeUpdate(ref short Cancel)
+        {
+            if (this.m_BeforeUpdateDelegate != null)
+                this.m_BeforeUpdateDelegate(out Cancel);
+        }
+
+        public void AfterUpdate()
+        {
+            if (this.m_AfterUpdateDelegate != null)
+                this.m_AfterUpdateDelegate();
+        }
+
+        public void Change()
+        {
+            if (this.m_ChangeDelegate != null)
+                this.m_ChangeDelegate();
+        }
+
+        public void NotInList(ref string NewData, ref short Response)
+        {
+            if (this.m_NotInListDelegate != null)
+                this.m_NotInListDelegate(ref NewData, out Response);
+        }
+
+        public void Enter()
+        {
+            if (this.m_EnterDelegate != null)
+                this.m_EnterDelegate();
+        }
+
+        public void Exit(ref short Cancel)
+        {
+            if (this.m_ExitDelegate != null)
+                this.m_ExitDelegate(out Cancel);
+        }
+
+        public void GotFocus()
+        {
+            if (this.m_GotFocusDelegate != null)
+                this.m_GotFocusDelegate();
+        }
+
+        public void LostFocus()
+        {
+            if (this.m_LostFocusDelegate != null)
+                this.m_LostFocusDelegate();
+        }
+
+        public void Click()
+        {
+            if (this.m_ClickDelegate != null)
+                this.m_ClickDelegate();
+        }
+
+        public void DblClick(ref short Cancel)
+        {
+            if (this.m_DblClickDelegate != null)
+                this.m_DblClickDelegate(out Cancel);
+        }
+
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
+        {
+            if (this.m_MouseDownDelegate != null)
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
+        }
+
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
+        {
+            if (this.m_MouseMoveDelegate != null)
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
+        }
+
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
+        {
+            if (this.m_MouseUpDelegate != null)
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
+        }
+
+        public void KeyDown(ref short KeyCode, ref short Shift)
+        {
+            if (this.m_KeyDownDelegate != null)
+                this.m_KeyDownDelegate(ref KeyCode, ref Shift);
+        }
+
+        public void KeyPress(ref short KeyAscii)
+        {
+            if (this.m_KeyPressDelegate != null)
+                this.m_KeyPressDelegate(ref KeyAscii);
+        }
+
+        public void KeyUp(ref short KeyCode, ref short Shift)
+        {
+            if (this.m_KeyUpDelegate != null)
+                this.m_KeyUpDelegate(ref KeyCode, ref Shift);
+        }
+
+        public void Dirty(ref short Cancel)
+        {
+            if (this.m_DirtyDelegate != null)
+                this.m_DirtyDelegate(out Cancel);
+        }
+
+        public void Undo(ref short Cancel)
+        {
+            if (this.m_UndoDelegate != null)
+                this.m_UndoDelegate(out Cancel);
+        }
+    }
+}

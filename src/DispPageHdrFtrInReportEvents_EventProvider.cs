@@ -1,0 +1,685 @@
+namespace Microsoft.Office.Interop.Access
+{
+    using System.Runtime.InteropServices;
+
+
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed partial class DispPageHdrFtrInReportEvents_SinkHelper
+    {
+        public void Format(ref short a1, ref short a2)
+        {
+            if (this.m_FormatDelegate != null)
+            {
+                this.m_FormatDelegate(out a1, ref a2);
+            }
+        }
+
+        public void Print(ref short a1, ref short a2)
+        {
+            if (this.m_PrintDelegate != null)
+            {
+                this.m_PrintDelegate(out a1, ref a2);
+            }
+        }
+
+        public void Click()
+        {
+            if (this.m_ClickDelegate != null)
+            {
+                this.m_ClickDelegate();
+            }
+        }
+
+        public void DblClick(ref short a1)
+        {
+            if (this.m_DblClickDelegate != null)
+            {
+                this.m_DblClickDelegate(out a1);
+            }
+        }
+
+        public void MouseDown(ref short a1, ref short a2, ref float a3, ref float a4)
+        {
+            if (this.m_MouseDownDelegate != null)
+            {
+                this.m_MouseDownDelegate(ref a1, ref a2, ref a3, ref a4);
+            }
+        }
+
+        public void MouseMove(ref short a1, ref short a2, ref float a3, ref float a4)
+        {
+            if (this.m_MouseMoveDelegate != null)
+            {
+                this.m_MouseMoveDelegate(ref a1, ref a2, ref a3, ref a4);
+            }
+        }
+
+        public void MouseUp(ref short a1, ref short a2, ref float a3, ref float a4)
+        {
+            if (this.m_MouseUpDelegate != null)
+            {
+                this.m_MouseUpDelegate(ref a1, ref a2, ref a3, ref a4);
+            }
+        }
+
+        public void Paint()
+        {
+            if (this.m_PaintDelegate != null)
+            {
+                this.m_PaintDelegate();
+            }
+        }
+
+        internal DispPageHdrFtrInReportEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_FormatDelegate = null;
+            this.m_PrintDelegate = null;
+            this.m_ClickDelegate = null;
+            this.m_DblClickDelegate = null;
+            this.m_MouseDownDelegate = null;
+            this.m_MouseMoveDelegate = null;
+            this.m_MouseUpDelegate = null;
+            this.m_PaintDelegate = null;
+        }
+    }
+
+    internal sealed partial class DispPageHdrFtrInReportEvents_EventProvider : DispPageHdrFtrInReportEvents_Event, System.IDisposable
+    {
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint point;
+            System.Guid guidCP = new System.Guid(new byte[] { 
+                             0x80, 0x52, 0x70, 0x2e, 0xd1, 0x92, 0xcc, 0x43, 0xa5, 0x7b, 0xed, 0x48, 
+                             0xbc, 0xcc, 0x71, 0x1d
+                     });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref guidCP, out point);
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public event DispPageHdrFtrInReportEvents_FormatEventHandler Format
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_FormatDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_FormatDelegate != null)
+                                {
+                                    if (helper.m_FormatDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_PrintEventHandler Print
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_PrintDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_PrintDelegate != null)
+                                {
+                                    if (helper.m_PrintDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_ClickEventHandler Click
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_ClickDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_ClickDelegate != null)
+                                {
+                                    if (helper.m_ClickDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_DblClickEventHandler DblClick
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_DblClickDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_DblClickDelegate != null)
+                                {
+                                    if (helper.m_DblClickDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_MouseDownEventHandler MouseDown
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_MouseDownDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_MouseDownDelegate != null)
+                                {
+                                    if (helper.m_MouseDownDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_MouseMoveEventHandler MouseMove
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_MouseMoveDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_MouseMoveDelegate != null)
+                                {
+                                    if (helper.m_MouseMoveDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_MouseUpEventHandler MouseUp
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_MouseUpDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_MouseUpDelegate != null)
+                                {
+                                    if (helper.m_MouseUpDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public event DispPageHdrFtrInReportEvents_PaintEventHandler Paint
+        {
+            add
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    DispPageHdrFtrInReportEvents_SinkHelper helper;
+                    int num;
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    helper = new DispPageHdrFtrInReportEvents_SinkHelper();
+                    this.m_ConnectionPoint.Advise(helper, out num);
+                    helper.m_dwCookie = num;
+                    helper.m_PaintDelegate = value;
+                    this.m_aEventSinkHelpers.Add(helper);
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+            remove
+            {
+                System.Threading.Monitor.Enter(this);
+                try
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        int count = this.m_aEventSinkHelpers.Count;
+                        int num2 = 0;
+                        if (0 < count)
+                        {
+                            while (true)
+                            {
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                if (helper.m_PaintDelegate != null)
+                                {
+                                    if (helper.m_PaintDelegate.Equals(value))
+                                    {
+                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                                        if (count <= 1)
+                                        {
+                                            Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                            this.m_ConnectionPoint = null;
+                                            this.m_aEventSinkHelpers = null;
+                                        }
+                                        break;
+                                    }
+                                }
+                                num2++;
+                                if (num2 >= count)
+                                {
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        public DispPageHdrFtrInReportEvents_EventProvider(object container)
+        {
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container;
+        }
+
+        public void Dispose()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        foreach (DispPageHdrFtrInReportEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                        {
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                        }
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+            System.GC.SuppressFinalize(this);
+        }
+    }
+}

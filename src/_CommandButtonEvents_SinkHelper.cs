@@ -1,0 +1,123 @@
+namespace Microsoft.Office.Interop.Access
+{
+
+    /// Define an event sink helper class that will be responsible for firing events on the IDL interface to the listeners subscribed to them.
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed partial class _CommandButtonEvents_SinkHelper : _CommandButtonEvents
+    {
+        public void Click()
+        {
+            if (m_ClickDelegate != null)
+            {
+                m_ClickDelegate();
+            }
+        }
+
+        public void Enter()
+        {
+            if (m_EnterDelegate != null)
+            {
+                m_EnterDelegate();
+            }
+        }
+
+        public void Exit(ref short a)
+        {
+            if (m_ExitDelegate != null)
+            {
+                m_ExitDelegate(out a);
+            }
+        }
+
+        public void GotFocus()
+        {
+            if (m_GotFocusDelegate != null)
+            {
+                m_GotFocusDelegate();
+            }
+        }
+
+        public void LostFocus()
+        {
+            if (m_LostFocusDelegate != null)
+            {
+                m_LostFocusDelegate();
+            }
+        }
+
+        public void DblClick(ref short a)
+        {
+            if (m_DblClickDelegate != null)
+            {
+                m_DblClickDelegate(out a);
+            }
+        }
+
+        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        {
+            if (m_MouseDownDelegate != null)
+            {
+                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+            }
+        }
+
+        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        {
+            if (m_MouseMoveDelegate != null)
+            {
+                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+            }
+        }
+
+        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        {
+            if (m_MouseUpDelegate != null)
+            {
+                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+            }
+        }
+
+        public void KeyDown(ref short a, ref short b)
+        {
+            if (m_KeyDownDelegate != null)
+            {
+                m_KeyDownDelegate(ref a, ref b);
+            }
+        }
+
+        public void KeyPress(ref short a)
+        {
+            if (m_KeyPressDelegate != null)
+            {
+                m_KeyPressDelegate(ref a);
+            }
+        }
+
+        public void KeyUp(ref short a, ref short b)
+        {
+            if (m_KeyUpDelegate != null)
+            {
+                m_KeyUpDelegate(ref a, ref b);
+            }
+        }
+
+        internal _CommandButtonEvents_SinkHelper()
+        {
+            m_dwCookie = 0;
+            m_ClickDelegate = null;
+            m_EnterDelegate = null;
+            m_ExitDelegate = null;
+            m_GotFocusDelegate = null;
+            m_LostFocusDelegate = null;
+            m_DblClickDelegate = null;
+            m_MouseDownDelegate = null;
+            m_MouseMoveDelegate = null;
+            m_MouseUpDelegate = null;
+            m_KeyDownDelegate = null;
+            m_KeyPressDelegate = null;
+            m_KeyUpDelegate = null;
+        } // _CommandButtonEvents_SinkHelper()
+    }
+
+}
