@@ -768,8 +768,34 @@ namespace Microsoft.Office.Interop.Access
 
         #region IDisposable
 
+        void Finalize()
+        {
+            lock (this)
+            {
+                try
+                {
+                    if (m_ConnectionPoint != null)
+                    {
+                        int count = m_aEventSinkHelpers.Count;
+                        for (int index = 0; index < count; index++)
+                        {
+                            DispListBoxEvents_SinkHelper eventSinkHelper = (DispListBoxEvents_SinkHelper) m_aEventSinkHelpers[index];
+                            m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject (m_ConnectionPoint);
+                        m_ConnectionPoint = null;
+                        m_aEventSinkHelpers = null;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
         public void Dispose()
         {
+            Finalize();
             GC.SuppressFinalize(this);
         }
         #endregion

@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Access
     /// </summary>
     [ClassInterface(ClassInterfaceType.None),
      TypeLibType(TypeLibTypeFlags.FHidden)]
-    public sealed class DispListBoxEvents_SinkHelper 
+    public sealed class DispListBoxEvents_SinkHelper : DispListBoxEvents
     {
         #region Methods
         public void BeforeUpdate (ref  System.Int16 arg0) 

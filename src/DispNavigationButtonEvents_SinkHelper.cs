@@ -4,7 +4,7 @@ namespace Microsoft.Office.Interop.Access
 {
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
-    public sealed class DispNavigationButtonEvents_SinkHelper
+    public sealed class DispNavigationButtonEvents_SinkHelper : DispNavigationButtonEvents
     {
         public int m_dwCookie;
 

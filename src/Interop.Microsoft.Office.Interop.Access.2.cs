@@ -2,7 +2,7 @@ namespace Microsoft.Office.Interop.Access {
 [global::System.Runtime.InteropServices.ComImportAttribute]
 [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)34), global::System.Runtime.InteropServices.ClassInterfaceAttribute((short)0), global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Microsoft.Office.Interop.Access.DispComboBoxEvents\0Microsoft.Office.Interop.Access._ComboBoxEvents\0\0")]
 [global::System.Runtime.InteropServices.Guid("3B06E95B-E47C-11CD-8701-00AA003F0F07")]
-public class ComboBoxClass : Microsoft.Office.Interop.Access._Combobox, ComboBox, DispComboBoxEvents_Event, _ComboBoxEvents_Event {
+public class ComboBoxClass : Microsoft.Office.Interop.Access._Combobox, ComboBox, _ComboBoxEvents_Event {
     // Methods
     [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)0x440)]
     [global::System.Runtime.InteropServices.DispId(-5003)]
@@ -72,7 +72,7 @@ public class ComboBoxClass : Microsoft.Office.Interop.Access._Combobox, ComboBox
     public virtual extern void set_accValue([global::System.Runtime.InteropServices.OptionalAttribute] [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild, [global::System.Runtime.InteropServices.OptionalAttribute] [global::System.Runtime.InteropServices.In, global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string pszValue);
 
     [global::System.Runtime.InteropServices.DispId(0x860)]
-    public virtual extern void Undo();
+    extern void _Combobox.Undo();
 
     [global::System.Runtime.InteropServices.DispId(0x85f)]
     public virtual extern void Dropdown();
@@ -121,41 +121,41 @@ public class ComboBoxClass : Microsoft.Office.Interop.Access._Combobox, ComboBox
     public virtual extern void set_Selected([global::System.Runtime.InteropServices.In] int lRow, [global::System.Runtime.InteropServices.In] int pRet);
 
     // Events
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_BeforeUpdateEventHandler _ComboBoxEvents_Event.BeforeUpdate { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_BeforeUpdateEventHandler BeforeUpdate;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_AfterUpdateEventHandler _ComboBoxEvents_Event.AfterUpdate { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_AfterUpdateEventHandler AfterUpdate;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ChangeEventHandler _ComboBoxEvents_Event.Change { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ChangeEventHandler Change;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_NotInListEventHandler _ComboBoxEvents_Event.NotInList { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_NotInListEventHandler NotInList;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_EnterEventHandler _ComboBoxEvents_Event.Enter { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_EnterEventHandler Enter;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ExitEventHandler _ComboBoxEvents_Event.Exit { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ExitEventHandler Exit;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_GotFocusEventHandler _ComboBoxEvents_Event.GotFocus { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_GotFocusEventHandler GotFocus;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_LostFocusEventHandler _ComboBoxEvents_Event.LostFocus { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_LostFocusEventHandler LostFocus;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ClickEventHandler _ComboBoxEvents_Event.Click { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_ClickEventHandler Click;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_DblClickEventHandler _ComboBoxEvents_Event.DblClick { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_DblClickEventHandler DblClick;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseDownEventHandler _ComboBoxEvents_Event.MouseDown { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseDownEventHandler MouseDown;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseMoveEventHandler _ComboBoxEvents_Event.MouseMove { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseMoveEventHandler MouseMove;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseUpEventHandler _ComboBoxEvents_Event.MouseUp { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_MouseUpEventHandler MouseUp;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyDownEventHandler _ComboBoxEvents_Event.KeyDown { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyDownEventHandler KeyDown;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyPressEventHandler _ComboBoxEvents_Event.KeyPress { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyPressEventHandler KeyPress;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyUpEventHandler _ComboBoxEvents_Event.KeyUp { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_KeyUpEventHandler KeyUp;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_DirtyEventHandler _ComboBoxEvents_Event.Dirty { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_DirtyEventHandler Dirty;
 
-    extern event Microsoft.Office.Interop.Access._ComboBoxEvents_UndoEventHandler _ComboBoxEvents_Event.Undo { add; remove; }
+    public extern event Microsoft.Office.Interop.Access._ComboBoxEvents_UndoEventHandler Undo;
 }
 
 

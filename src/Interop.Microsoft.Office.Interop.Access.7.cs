@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Access
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DispPageEvents_SinkHelper
+    public sealed class DispPageEvents_SinkHelper : DispPageEvents
     {
 
         public void Click()
@@ -414,7 +414,7 @@ namespace Microsoft.Office.Interop.Access
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DispLineEvents_SinkHelper
+    public sealed class DispLineEvents_SinkHelper : DispLineEvents
     {
         #region DispLineEvents_SinkHelper dynamic stuff
         internal DispLineEvents_SinkHelper()
@@ -466,7 +466,7 @@ namespace Microsoft.Office.Interop.Access
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DispRectangleEvents_SinkHelper
+    public sealed class DispRectangleEvents_SinkHelper : DispRectangleEvents
     {
 
         public void Click()
@@ -872,7 +872,7 @@ namespace Microsoft.Office.Interop.Access
 
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DispCheckBoxEvents_SinkHelper
+    public sealed class DispCheckBoxEvents_SinkHelper : DispCheckBoxEvents
     {
 
         public void Click()

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Access
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComSourceInterfaces("Microsoft.Office.Interop.Access.DispBoundObjectFrameEvents\0Microsoft.Office.Interop.Access._BoundObjectFrameEvents\0\0")]
     [ComImport()]
-    public class BoundObjectFrameClass : _BoundObjectFrame, BoundObjectFrame, DispBoundObjectFrameEvents_Event, _BoundObjectFrameEvents_Event
+    public class BoundObjectFrameClass : _BoundObjectFrame, BoundObjectFrame, _BoundObjectFrameEvents_Event
     {
         
         [DispId(-5003)]

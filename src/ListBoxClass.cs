@@ -2,7 +2,6 @@ namespace Microsoft.Office.Interop.Access {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using ADODB;
-    using Microsoft.Office.Interop.Access.Dao;
     using Office;
     
     
@@ -16,119 +15,63 @@ namespace Microsoft.Office.Interop.Access {
         "e.Interop.Access._ListBoxEvents\0\0")]
     [GuidAttribute("3B06E959-E47C-11CD-8701-00AA003F0F07")]
     [ComImportAttribute()]
-    public class ListBoxClass : _ListBox, ListBox, DispListBoxEvents_Event, _ListBoxEvents_Event {
+    public class ListBoxClass : _ListBox, ListBox, _ListBoxEvents_Event {
         
         // Event Handlers for Event BeforeUpdate.
-        extern event _ListBoxEvents_BeforeUpdateEventHandler _ListBoxEvents_Event.BeforeUpdate {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_BeforeUpdateEventHandler BeforeUpdate;
         
         // Event Handlers for Event AfterUpdate.
-        extern event _ListBoxEvents_AfterUpdateEventHandler _ListBoxEvents_Event.AfterUpdate {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_AfterUpdateEventHandler AfterUpdate;
         
         // Event Handlers for Event Enter.
-        extern event _ListBoxEvents_EnterEventHandler _ListBoxEvents_Event.Enter {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_EnterEventHandler Enter;
         
         // Event Handlers for Event Exit.
-        extern event _ListBoxEvents_ExitEventHandler _ListBoxEvents_Event.Exit {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_ExitEventHandler Exit;
         
         // Event Handlers for Event GotFocus.
-        extern event _ListBoxEvents_GotFocusEventHandler _ListBoxEvents_Event.GotFocus {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_GotFocusEventHandler GotFocus;
         
         // Event Handlers for Event LostFocus.
-        extern event _ListBoxEvents_LostFocusEventHandler _ListBoxEvents_Event.LostFocus {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_LostFocusEventHandler LostFocus;
         
         // Event Handlers for Event Click.
-        extern event _ListBoxEvents_ClickEventHandler _ListBoxEvents_Event.Click {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_ClickEventHandler Click;
         
         // Event Handlers for Event DblClick.
-        extern event _ListBoxEvents_DblClickEventHandler _ListBoxEvents_Event.DblClick {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_DblClickEventHandler DblClick;
         
         // Event Handlers for Event MouseDown.
-        extern event _ListBoxEvents_MouseDownEventHandler _ListBoxEvents_Event.MouseDown {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_MouseDownEventHandler MouseDown;
         
         // Event Handlers for Event MouseMove.
-        extern event _ListBoxEvents_MouseMoveEventHandler _ListBoxEvents_Event.MouseMove {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_MouseMoveEventHandler MouseMove;
         
         // Event Handlers for Event MouseUp.
-        extern event _ListBoxEvents_MouseUpEventHandler _ListBoxEvents_Event.MouseUp {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_MouseUpEventHandler MouseUp;
         
         // Event Handlers for Event KeyDown.
-        extern event _ListBoxEvents_KeyDownEventHandler _ListBoxEvents_Event.KeyDown {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_KeyDownEventHandler KeyDown;
         
         // Event Handlers for Event KeyPress.
-        extern event _ListBoxEvents_KeyPressEventHandler _ListBoxEvents_Event.KeyPress {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_KeyPressEventHandler KeyPress;
         
         // Event Handlers for Event KeyUp.
-        extern event _ListBoxEvents_KeyUpEventHandler _ListBoxEvents_Event.KeyUp {
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImplAttribute(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public extern event _ListBoxEvents_KeyUpEventHandler KeyUp;
 
         [DispId(-5003)]
         [TypeLibFuncAttribute(((short)(1088)))]

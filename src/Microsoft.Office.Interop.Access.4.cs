@@ -683,7 +683,7 @@ namespace Microsoft.Office.Interop.Access {
     /// </remarks>
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ClassInterface(ClassInterfaceType.None)]
-    public sealed class DispAttachmentEvents_SinkHelper {
+    public sealed class DispAttachmentEvents_SinkHelper : DispAttachmentEvents{
         /// <summary>
         /// Used internally to invoke event subscribers.
         /// </summary>

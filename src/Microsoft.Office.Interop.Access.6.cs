@@ -5,7 +5,6 @@ using System.Runtime.InteropServices.ComTypes;
 
 using ADODB;
 
-using Microsoft.Office.Interop.Access.Dao;
 
 using Microsoft.Vbe.Interop;
 

@@ -16,7 +16,7 @@ namespace Microsoft.Office.Interop.Access {
 
         // Event: DblClick
         // Cancel As Integer
-        void DblClick([Out()] out short Cancel);
+        void DblClick([In(), Out()] ref short Cancel);
 
         // Event: MouseDown
         void MouseDown([In(), Out()] ref short Button, [In(), Out()] ref short Shift, [In(), Out()] ref float X, [In(), Out()] ref float Y);
@@ -29,6 +29,7 @@ namespace Microsoft.Office.Interop.Access {
     }
 
     [ComVisible(false)]
+    [ComEventInterface(typeof(_PageEvents), typeof(_PageEvents_EventProvider))]
     [TypeLibType((short)16)]
     public interface _PageEvents_Event {
         event _PageEvents_ClickEventHandler Click;
@@ -58,13 +59,13 @@ namespace Microsoft.Office.Interop.Access {
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _PageHdrFtrInReportEvents {
-        void Format([Out()] out short Cancel, [In(), Out()] ref short FormatCount);
+        void Format([In(), Out()] ref short Cancel, [In(), Out()] ref short FormatCount);
 
-        void Print([Out()] out short Cancel, [In(), Out()] ref short PrintCount);
+        void Print([In(), Out()] ref short Cancel, [In(), Out()] ref short PrintCount);
 
         void Click();
 
-        void DblClick([Out()] out short Cancel);
+        void DblClick([In(), Out()] ref short Cancel);
 
         void MouseDown([In(), Out()] ref short Button, [In(), Out()] ref short Shift, [In(), Out()] ref float X, [In(), Out()] ref float Y);
 
@@ -74,6 +75,7 @@ namespace Microsoft.Office.Interop.Access {
     }
 
     [ComVisible(false)]
+    [ComEventInterface(typeof(_PageHdrFtrInReportEvents), typeof(_PageHdrFtrInReportEvents_EventProvider))]
     [TypeLibType((short)16)]
     public interface _PageHdrFtrInReportEvents_Event {
         event _PageHdrFtrInReportEvents_FormatEventHandler Format;
@@ -245,38 +247,24 @@ namespace Microsoft.Office.Interop.Access {
     TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
-    public class _PageHdrFtrInReportClass : _Section, _PageHdrFtrInReport, DispPageHdrFtrInReportEvents_Event, _PageHdrFtrInReportEvents_Event {
+    public class _PageHdrFtrInReportClass : _Section, _PageHdrFtrInReport, _PageHdrFtrInReportEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2448), TypeLibFunc((short)64)]
         public virtual extern bool IsMemberSafe([In] int dispid);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2503)]
         public virtual extern void SetTabOrder();
-        extern event _PageHdrFtrInReportEvents_FormatEventHandler _PageHdrFtrInReportEvents_Event.Format {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_PrintEventHandler _PageHdrFtrInReportEvents_Event.Print {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_ClickEventHandler _PageHdrFtrInReportEvents_Event.Click {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_DblClickEventHandler _PageHdrFtrInReportEvents_Event.DblClick {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_MouseDownEventHandler _PageHdrFtrInReportEvents_Event.MouseDown {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_MouseMoveEventHandler _PageHdrFtrInReportEvents_Event.MouseMove {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
-        extern event _PageHdrFtrInReportEvents_MouseUpEventHandler _PageHdrFtrInReportEvents_Event.MouseUp {
-            [MethodImpl(MethodImplOptions.InternalCall)] add;
-            [MethodImpl(MethodImplOptions.InternalCall)] remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_FormatEventHandler Format;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_PrintEventHandler Print;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_ClickEventHandler Click;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_DblClickEventHandler DblClick;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_MouseDownEventHandler MouseDown;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_MouseMoveEventHandler MouseMove;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _PageHdrFtrInReportEvents_MouseUpEventHandler MouseUp;
     }
 }

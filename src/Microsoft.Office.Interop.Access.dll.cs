@@ -7,8 +7,7 @@ namespace Microsoft.Office.Interop.Access
     using System.Runtime.InteropServices;
     using System.Threading;
     using ADODB;
-    using Microsoft.Office.Interop.Access.Dao;
-    using VBIDE;
+    using Microsoft.Vbe.Interop;
 
     [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed partial class _ChildLabelEvents_SinkHelper : _ChildLabelEvents

@@ -1,5 +1,5 @@
 namespace Microsoft.Office.Interop.Access {
-    using VBIDE;
+    using VBIDE = Microsoft.Vbe.Interop;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     

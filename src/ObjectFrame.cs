@@ -775,6 +775,7 @@ namespace Microsoft.Office.Interop.Access
 
         public void Dispose()
         {
+            this.Finalize();
             System.GC.SuppressFinalize(this);
         }
     }

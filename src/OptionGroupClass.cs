@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Access
     [ComSourceInterfaces("Microsoft.Office.Interop.Access.DispOptionGroupEvents\0Microsoft.Office.Interop.Access._OptionGroupEvents\0\0")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class OptionGroupClass : _OptionGroup, OptionGroup, DispOptionGroupEvents_Event, _OptionGroupEvents_Event
+    public class OptionGroupClass : _OptionGroup, OptionGroup, _OptionGroupEvents_Event
     {
         [TypeLibFunc(0x440)]
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -127,76 +127,31 @@ namespace Microsoft.Office.Interop.Access
         [DispId(2448)]
         public virtual extern bool IsMemberSafe([In] int dispid);
 
-        extern event _OptionGroupEvents_AfterUpdateEventHandler _OptionGroupEvents_Event.AfterUpdate
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_AfterUpdateEventHandler AfterUpdate;
 
-        extern event _OptionGroupEvents_BeforeUpdateEventHandler _OptionGroupEvents_Event.BeforeUpdate
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_BeforeUpdateEventHandler BeforeUpdate;
 
-        extern event _OptionGroupEvents_ClickEventHandler _OptionGroupEvents_Event.Click
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_ClickEventHandler Click;
 
-        extern event _OptionGroupEvents_DblClickEventHandler _OptionGroupEvents_Event.DblClick
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_DblClickEventHandler DblClick;
 
-        extern event _OptionGroupEvents_EnterEventHandler _OptionGroupEvents_Event.Enter
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_EnterEventHandler Enter;
 
-        extern event _OptionGroupEvents_ExitEventHandler _OptionGroupEvents_Event.Exit
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_ExitEventHandler Exit;
 
-        extern event _OptionGroupEvents_MouseDownEventHandler _OptionGroupEvents_Event.MouseDown
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_MouseDownEventHandler MouseDown;
 
-        extern event _OptionGroupEvents_MouseMoveEventHandler _OptionGroupEvents_Event.MouseMove
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_MouseMoveEventHandler MouseMove;
 
-        extern event _OptionGroupEvents_MouseUpEventHandler _OptionGroupEvents_Event.MouseUp
-        {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _OptionGroupEvents_MouseUpEventHandler MouseUp;
     }
 }

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Access {
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
     [ComImport()]
-    public class SubFormClass : _SubForm, SubForm, DispSubFormEvents_Event, _SubFormEvents_Event {
+    public class SubFormClass : _SubForm, SubForm, _SubFormEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         [TypeLibFunc(TypeLibFuncFlags.FHidden | TypeLibFuncFlags.FNonBrowsable), DispId(-5003)]
@@ -127,18 +127,10 @@ namespace Microsoft.Office.Interop.Access {
         [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2448)]
         public virtual extern bool IsMemberSafe([In] int dispid);
         
-        extern event _SubFormEvents_EnterEventHandler _SubFormEvents_Event.Enter {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _SubFormEvents_EnterEventHandler Enter;
         
-        extern event _SubFormEvents_ExitEventHandler _SubFormEvents_Event.Exit {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _SubFormEvents_ExitEventHandler Exit;
     }
 }

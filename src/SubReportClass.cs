@@ -8,23 +8,15 @@ namespace Microsoft.Office.Interop.Access {
     [ClassInterface(ClassInterfaceType.None)]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FControl)]
     [ComImport()]
-    public class SubReportClass : _SubReport, SubReport, DispSubReportEvents_Event, _SubReportEvents_Event {
+    public class SubReportClass : _SubReport, SubReport, _SubReportEvents_Event {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(2448)]
         public virtual extern bool IsMemberSafe([In] int dispid);
         
-        extern event _SubReportEvents_EnterEventHandler _SubReportEvents_Event.Enter {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _SubReportEvents_EnterEventHandler Enter;
         
-        extern event _SubReportEvents_ExitEventHandler _SubReportEvents_Event.Exit {
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public extern event _SubReportEvents_ExitEventHandler Exit;
     }
 }

@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Access {
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("Microsoft.Office.Interop.Access.DispTabControlEvents\0Microsoft.Office.Interop.Access." +
         "_TabControlEvents\0\0")]
-    public class TabControlClass : _TabControl, TabControl, DispTabControlEvents_Event, _TabControlEvents_Event, IEnumerable {
+    public class TabControlClass : _TabControl, TabControl, _TabControlEvents_Event, IEnumerable {
         [DispId(-5003)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -129,67 +129,31 @@ namespace Microsoft.Office.Interop.Access {
         [TypeLibFunc(((short)(64)))]
         public virtual extern bool IsMemberSafe([In()] int dispid);
 
-        extern event _TabControlEvents_ClickEventHandler _TabControlEvents_Event.Click {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_ClickEventHandler Click;
 
-        extern event _TabControlEvents_DblClickEventHandler _TabControlEvents_Event.DblClick {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_DblClickEventHandler DblClick;
 
-        extern event _TabControlEvents_MouseDownEventHandler _TabControlEvents_Event.MouseDown {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_MouseDownEventHandler MouseDown;
 
-        extern event _TabControlEvents_MouseMoveEventHandler _TabControlEvents_Event.MouseMove {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_MouseMoveEventHandler MouseMove;
 
-        extern event _TabControlEvents_MouseUpEventHandler _TabControlEvents_Event.MouseUp {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_MouseUpEventHandler MouseUp;
 
-        extern event _TabControlEvents_KeyDownEventHandler _TabControlEvents_Event.KeyDown {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_KeyDownEventHandler KeyDown;
 
-        extern event _TabControlEvents_KeyPressEventHandler _TabControlEvents_Event.KeyPress {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_KeyPressEventHandler KeyPress;
 
-        extern event _TabControlEvents_KeyUpEventHandler _TabControlEvents_Event.KeyUp {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_KeyUpEventHandler KeyUp;
 
-        extern event _TabControlEvents_ChangeEventHandler _TabControlEvents_Event.Change {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TabControlEvents_ChangeEventHandler Change;
     }
 }

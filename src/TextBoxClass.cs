@@ -17,7 +17,7 @@ namespace Microsoft.Office.Interop.Access {
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("3B06E945-E47C-11CD-8701-00AA003F0F07")]
     [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
-    public class TextBoxClass : _Textbox, TextBox, DispTextBoxEvents_Event, _TextBoxEvents_Event {
+    public class TextBoxClass : _Textbox, TextBox, _TextBoxEvents_Event {
         
         [DispId(-5003)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -122,7 +122,7 @@ namespace Microsoft.Office.Interop.Access {
 
         [DispId(2144)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void Undo();
+        extern void _Textbox.Undo();
 
         [DispId(2151)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -155,123 +155,55 @@ namespace Microsoft.Office.Interop.Access {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern bool IsMemberSafe([In] int dispid);
-        extern event _TextBoxEvents_BeforeUpdateEventHandler _TextBoxEvents_Event.BeforeUpdate {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_BeforeUpdateEventHandler BeforeUpdate;
         
-        extern event _TextBoxEvents_AfterUpdateEventHandler _TextBoxEvents_Event.AfterUpdate {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_AfterUpdateEventHandler AfterUpdate;
         
-        extern event _TextBoxEvents_ChangeEventHandler _TextBoxEvents_Event.Change {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_ChangeEventHandler Change;
         
-        extern event _TextBoxEvents_EnterEventHandler _TextBoxEvents_Event.Enter {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_EnterEventHandler Enter;
         
-        extern event _TextBoxEvents_ExitEventHandler _TextBoxEvents_Event.Exit {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_ExitEventHandler Exit;
         
-        extern event _TextBoxEvents_GotFocusEventHandler _TextBoxEvents_Event.GotFocus {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_GotFocusEventHandler GotFocus;
         
-        extern event _TextBoxEvents_LostFocusEventHandler _TextBoxEvents_Event.LostFocus {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_LostFocusEventHandler LostFocus;
         
-        extern event _TextBoxEvents_ClickEventHandler _TextBoxEvents_Event.Click {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_ClickEventHandler Click;
         
-        extern event _TextBoxEvents_DblClickEventHandler _TextBoxEvents_Event.DblClick {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_DblClickEventHandler DblClick;
         
-        extern event _TextBoxEvents_MouseDownEventHandler _TextBoxEvents_Event.MouseDown {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_MouseDownEventHandler MouseDown;
         
-        extern event _TextBoxEvents_MouseMoveEventHandler _TextBoxEvents_Event.MouseMove {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_MouseMoveEventHandler MouseMove;
         
-        extern event _TextBoxEvents_MouseUpEventHandler _TextBoxEvents_Event.MouseUp {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_MouseUpEventHandler MouseUp;
         
-        extern event _TextBoxEvents_KeyDownEventHandler _TextBoxEvents_Event.KeyDown {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_KeyDownEventHandler KeyDown;
         
-        extern event _TextBoxEvents_KeyPressEventHandler _TextBoxEvents_Event.KeyPress {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_KeyPressEventHandler KeyPress;
         
-        extern event _TextBoxEvents_KeyUpEventHandler _TextBoxEvents_Event.KeyUp {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_KeyUpEventHandler KeyUp;
         
-        extern event _TextBoxEvents_DirtyEventHandler _TextBoxEvents_Event.Dirty {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_DirtyEventHandler Dirty;
         
-        extern event _TextBoxEvents_UndoEventHandler _TextBoxEvents_Event.Undo {
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            add;
-            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-            remove;
-        }
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public extern event _TextBoxEvents_UndoEventHandler Undo;
     }
 }

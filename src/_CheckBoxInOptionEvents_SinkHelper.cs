@@ -9,23 +9,23 @@ namespace Microsoft.Office.Interop.Access
     public sealed class _CheckBoxInOptionEvents_SinkHelper : Microsoft.Office.Interop.Access._CheckBoxInOptionEvents
     {
         
-        int m_dwCookie;
+        internal int m_dwCookie;
         
-        _CheckBoxInOptionEvents_GotFocusEventHandler m_GotFocusDelegate;
+        internal _CheckBoxInOptionEvents_GotFocusEventHandler m_GotFocusDelegate;
         
-        _CheckBoxInOptionEvents_LostFocusEventHandler m_LostFocusDelegate;
+        internal _CheckBoxInOptionEvents_LostFocusEventHandler m_LostFocusDelegate;
         
-        _CheckBoxInOptionEvents_MouseDownEventHandler m_MouseDownDelegate;
+        internal _CheckBoxInOptionEvents_MouseDownEventHandler m_MouseDownDelegate;
         
-        _CheckBoxInOptionEvents_MouseMoveEventHandler m_MouseMoveDelegate;
+        internal _CheckBoxInOptionEvents_MouseMoveEventHandler m_MouseMoveDelegate;
         
-        _CheckBoxInOptionEvents_MouseUpEventHandler m_MouseUpDelegate;
+        internal _CheckBoxInOptionEvents_MouseUpEventHandler m_MouseUpDelegate;
         
-        _CheckBoxInOptionEvents_KeyDownEventHandler m_KeyDownDelegate;
+        internal _CheckBoxInOptionEvents_KeyDownEventHandler m_KeyDownDelegate;
 
-        _CheckBoxInOptionEvents_KeyPressEventHandler m_KeyPressDelegate;
+        internal _CheckBoxInOptionEvents_KeyPressEventHandler m_KeyPressDelegate;
 
-        _CheckBoxInOptionEvents_KeyUpEventHandler m_KeyUpDelegate;
+        internal _CheckBoxInOptionEvents_KeyUpEventHandler m_KeyUpDelegate;
 
         public void GotFocus()
         {

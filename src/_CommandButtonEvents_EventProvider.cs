@@ -699,6 +699,7 @@ namespace Microsoft.Office.Interop.Access
 
         public void Dispose()
         {
+            Finalize();
             System.GC.SuppressFinalize(this);
         }
     } // _CommandButtonEvents_EventProvider{}

@@ -168,7 +168,7 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void PivotTableChange(PivotTableChange Reason)
+        public void PivotTableChange(int Reason)
         {
             if (m_PivotTableChangeDelegate != null)
             {

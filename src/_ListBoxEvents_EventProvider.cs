@@ -1,6 +1,5 @@
 namespace Microsoft.Office.Interop.Access
 {
-    using Microsoft.Office.Interop.Access.Dao;
     using System;
     using System.Collections;
     using System.Reflection;

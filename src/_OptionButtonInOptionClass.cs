@@ -123,62 +123,22 @@ namespace Microsoft.Office.Interop.Access
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.TypeLibFunc(TypeLibFuncFlags.FHidden)]
 		public virtual  extern bool IsMemberSafe([In] int dispid);
-        extern event _OptionButtonInOptionEvents_GotFocusEventHandler _OptionButtonInOptionEvents_Event.GotFocus
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_LostFocusEventHandler _OptionButtonInOptionEvents_Event.LostFocus
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_MouseDownEventHandler _OptionButtonInOptionEvents_Event.MouseDown
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_MouseMoveEventHandler _OptionButtonInOptionEvents_Event.MouseMove
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_MouseUpEventHandler _OptionButtonInOptionEvents_Event.MouseUp
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_KeyDownEventHandler _OptionButtonInOptionEvents_Event.KeyDown
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_KeyPressEventHandler _OptionButtonInOptionEvents_Event.KeyPress
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
-        extern event _OptionButtonInOptionEvents_KeyUpEventHandler _OptionButtonInOptionEvents_Event.KeyUp
-        {
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			add;
-			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-			remove;
-        }
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_GotFocusEventHandler GotFocus;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_LostFocusEventHandler LostFocus;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_MouseDownEventHandler MouseDown;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_MouseMoveEventHandler MouseMove;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_MouseUpEventHandler MouseUp;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_KeyDownEventHandler KeyDown;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_KeyPressEventHandler KeyPress;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public extern event _OptionButtonInOptionEvents_KeyUpEventHandler KeyUp;
 
 	}
 }

@@ -32,6 +32,7 @@ namespace Microsoft.Office.Interop.Access
 	}
 	[ComVisible(false), 
 	TypeLibType( TypeLibTypeFlags.FHidden)]
+	[ComEventInterface(typeof(_OptionButtonInOptionEvents), typeof(_OptionButtonInOptionEvents_EventProvider))]
     public interface _OptionButtonInOptionEvents_Event
     {
         event _OptionButtonInOptionEvents_GotFocusEventHandler GotFocus;

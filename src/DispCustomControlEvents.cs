@@ -1,0 +1,7 @@
+namespace Microsoft.Office.Interop.Access {
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public interface DispCustomControlEvents_Event {
+    }
+}

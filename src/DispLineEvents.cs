@@ -1,0 +1,46 @@
+namespace Microsoft.Office.Interop.Access {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    [ComImport()]
+    [Guid("2E705279-92D1-43CC-A57B-ED48BCCC711D")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface DispLineEvents {
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(DispLineEvents), typeof(DispLineEvents_EventProvider))]
+    public interface DispLineEvents_Event {
+    }
+
+    internal sealed partial class DispLineEvents_EventProvider {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private ArrayList m_aEventSinkHelpers;
+
+        void Finalize() {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        DispLineEvents_SinkHelper helper = (DispLineEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception) {
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+    }
+}

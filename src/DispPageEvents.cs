@@ -1,0 +1,81 @@
+namespace Microsoft.Office.Interop.Access {
+    using System;
+    using System.Collections;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    using System.Threading;
+
+    [ComImport()]
+    [Guid("2E705282-92D1-43CC-A57B-ED48BCCC711D")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public interface DispPageEvents {
+        void Click();
+        void DblClick(ref short Cancel);
+        void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y);
+        void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y);
+        void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y);
+    }
+
+    [ComVisible(false)]
+    [ComEventInterface(typeof(DispPageEvents), typeof(DispPageEvents_EventProvider))]
+    public interface DispPageEvents_Event {
+        event DispPageEvents_ClickEventHandler Click;
+        event DispPageEvents_DblClickEventHandler DblClick;
+        event DispPageEvents_MouseDownEventHandler MouseDown;
+        event DispPageEvents_MouseMoveEventHandler MouseMove;
+        event DispPageEvents_MouseUpEventHandler MouseUp;
+    }
+
+    internal sealed partial class DispPageEvents_EventProvider {
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private IConnectionPoint m_ConnectionPoint;
+        private ArrayList m_aEventSinkHelpers;
+
+        event DispPageEvents_ClickEventHandler DispPageEvents_Event.Click {
+            add { this.add_Click(value); }
+            remove { this.remove_Click(value); }
+        }
+
+        event DispPageEvents_DblClickEventHandler DispPageEvents_Event.DblClick {
+            add { this.add_DblClick(value); }
+            remove { this.remove_DblClick(value); }
+        }
+
+        event DispPageEvents_MouseDownEventHandler DispPageEvents_Event.MouseDown {
+            add { this.add_MouseDown(value); }
+            remove { this.remove_MouseDown(value); }
+        }
+
+        event DispPageEvents_MouseMoveEventHandler DispPageEvents_Event.MouseMove {
+            add { this.add_MouseMove(value); }
+            remove { this.remove_MouseMove(value); }
+        }
+
+        event DispPageEvents_MouseUpEventHandler DispPageEvents_Event.MouseUp {
+            add { this.add_MouseUp(value); }
+            remove { this.remove_MouseUp(value); }
+        }
+
+        void Finalize() {
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint != null) {
+                    int count = this.m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        DispPageEvents_SinkHelper helper = (DispPageEvents_SinkHelper)this.m_aEventSinkHelpers[i];
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception) {
+            }
+            finally {
+                Monitor.Exit(this);
+            }
+        }
+    }
+}
