@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Access
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3e9)]
         void AddMenu([In, MarshalAs(UnmanagedType.Struct)] object MenuName, [In, MarshalAs(UnmanagedType.Struct)] object MenuMacroName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object StatusBarText);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3ea), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x3ea), TypeLibFunc(0x40)]
         void ApplyFilter([Optional, In, MarshalAs(UnmanagedType.Struct)] object FilterName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object WhereCondition);
         [DispId(0x3eb), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void Beep();
@@ -68,7 +68,7 @@ namespace Microsoft.Office.Interop.Access
         void SetWarnings([In, MarshalAs(UnmanagedType.Struct)] object WarningsOn);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x40c)]
         void ShowAllRecords();
-        [DispId(0x40f), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x40f), TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OpenReportOld0([In, MarshalAs(UnmanagedType.Struct)] object ReportName, [Optional, In, DefaultParameterValue(AcView.acViewNormal)] AcView View, [In, MarshalAs(UnmanagedType.Struct), Optional] object FilterName, [In, MarshalAs(UnmanagedType.Struct), Optional] object WhereCondition);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x410)]
         void TransferDatabase([Optional, In, DefaultParameterValue(AcDataTransferType.acImport)] AcDataTransferType TransferType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object DatabaseType, [In, MarshalAs(UnmanagedType.Struct), Optional] object DatabaseName, [Optional, In, DefaultParameterValue(AcObjectType.acTable)] AcObjectType ObjectType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Source, [In, MarshalAs(UnmanagedType.Struct), Optional] object Destination, [In, MarshalAs(UnmanagedType.Struct), Optional] object StructureOnly, [In, MarshalAs(UnmanagedType.Struct), Optional] object StoreLogin);
@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Access
         void TransferSpreadsheet([In, Optional, DefaultParameterValue(AcDataTransferType.acImport)] AcDataTransferType TransferType, [Optional, In, DefaultParameterValue(AcSpreadSheetType.acSpreadsheetTypeExcel12Xml)] AcSpreadSheetType SpreadsheetType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object TableName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object FileName, [In, MarshalAs(UnmanagedType.Struct), Optional] object HasFieldNames, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Range, [In, Optional, MarshalAs(UnmanagedType.Struct)] object UseOA);
         [DispId(0x412), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void TransferText([Optional, In, DefaultParameterValue(AcTextTransferType.acImportDelim)] AcTextTransferType TransferType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object SpecificationName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object TableName, [Optional, In, MarshalAs(UnmanagedType.Struct)] object FileName, [In, MarshalAs(UnmanagedType.Struct), Optional] object HasFieldNames, [In, MarshalAs(UnmanagedType.Struct), Optional] object HTMLTableName, [In, Optional, MarshalAs(UnmanagedType.Struct)] object CodePage);
-        [DispId(0x53d), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(0x53d), TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OutputToOld0([In] AcOutputObjectType ObjectType, [In, MarshalAs(UnmanagedType.Struct), Optional] object ObjectName, [In, Optional, MarshalAs(UnmanagedType.Struct)] object OutputFormat, [Optional, In, MarshalAs(UnmanagedType.Struct)] object OutputFile, [Optional, In, MarshalAs(UnmanagedType.Struct)] object AutoStart, [Optional, In, MarshalAs(UnmanagedType.Struct)] object TemplateFile);
         [DispId(0x55c), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void DeleteObject([Optional, In, DefaultParameterValue(AcObjectType.acDefault)] AcObjectType ObjectType, [Optional, In, MarshalAs(UnmanagedType.Struct)] object ObjectName);
@@ -102,7 +102,7 @@ namespace Microsoft.Office.Interop.Access
         void OpenStoredProcedure([In, MarshalAs(UnmanagedType.Struct)] object ProcedureName, [In] AcView View = AcView.acViewNormal, [In] AcOpenDataMode DataMode = AcOpenDataMode.acEdit);
         [DispId(0x957), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OpenReport([In, MarshalAs(UnmanagedType.Struct)] object ReportName, [Optional, In, DefaultParameterValue(AcView.acViewNormal)] AcView View, [In, MarshalAs(UnmanagedType.Struct), Optional] object FilterName, [In, MarshalAs(UnmanagedType.Struct), Optional] object WhereCondition, [Optional, In, DefaultParameterValue(AcWindowMode.acWindowNormal)] AcWindowMode WindowMode, [In, MarshalAs(UnmanagedType.Struct), Optional] object OpenArgs);
-        [DispId(0x1523), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        [DispId(0x1523), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(0x40)]
         void OutputTo([In] AcOutputObjectType ObjectType, [In, MarshalAs(UnmanagedType.Struct), Optional] object ObjectName, [In, MarshalAs(UnmanagedType.Struct), Optional] object OutputFormat, [Optional, In, MarshalAs(UnmanagedType.Struct)] object OutputFile, [In, MarshalAs(UnmanagedType.Struct), Optional] object AutoStart, [Optional, In, MarshalAs(UnmanagedType.Struct)] object TemplateFile, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Encoding);
         [DispId(0x74b), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void TransferSQLDatabase([In, MarshalAs(UnmanagedType.Struct)] object Server, [In, MarshalAs(UnmanagedType.Struct)] object Database, [Optional, In, MarshalAs(UnmanagedType.Struct)] object UseTrustedConnection, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Login, [In, MarshalAs(UnmanagedType.Struct), Optional] object Password, [Optional, In, MarshalAs(UnmanagedType.Struct)] object TransferCopyData);

@@ -1,6 +1,6 @@
 namespace Microsoft.Office.Interop.Access {
-    [System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [System.Runtime.InteropServices.InterfaceType(((short)(1)))]
+    [System.Runtime.InteropServices.TypeLibType(16)]
+    [System.Runtime.InteropServices.InterfaceType(1)]
     [System.Runtime.InteropServices.Guid("9CD4A761-A6A9-11CE-A686-00AA003F0F07")]
     [System.Runtime.InteropServices.ComImport()]
     public interface __Help

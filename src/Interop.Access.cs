@@ -2,7 +2,7 @@ namespace Microsoft.Office.Interop.Access
 {
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(34)]
     [global::System.Runtime.InteropServices.GuidAttribute("02F92C80-8F8E-101B-AF4E-00AA003F0F07")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -19,19 +19,19 @@ namespace Microsoft.Office.Interop.Access
 
 
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2113)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2113)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual int get_Selected([global::System.Runtime.InteropServices.InAttribute()] int lRow);
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2113)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2113)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual void set_Selected([global::System.Runtime.InteropServices.InAttribute()] int lRow, [global::System.Runtime.InteropServices.InAttribute()] int pRet);
 
 
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2103)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2103)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -39,7 +39,7 @@ namespace Microsoft.Office.Interop.Access
 
 
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2105)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2105)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -54,7 +54,7 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual void SizeToFit();
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2023)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void Goto();
 
@@ -64,7 +64,7 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual object _Evaluate([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrExpr, [global::System.Runtime.InteropServices.InAttribute()] ref object[] ppsa);
 
@@ -73,13 +73,13 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual void Move([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Left, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Top, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Width, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Height);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
     }
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4288)]
     [global::System.Runtime.InteropServices.GuidAttribute("5970C574-EB8C-11CD-8701-00AA003F0F07")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     public interface Controls : global::System.Collections.IEnumerable
@@ -87,7 +87,7 @@ namespace Microsoft.Office.Interop.Access
 
 
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2087)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2087)]
         object Parent
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -96,7 +96,7 @@ namespace Microsoft.Office.Interop.Access
             get;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(0)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(0)]
         object this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Index]
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -105,7 +105,7 @@ namespace Microsoft.Office.Interop.Access
             get;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2001)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2001)]
         int Count
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -116,7 +116,7 @@ namespace Microsoft.Office.Interop.Access
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(65)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(65)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, Cu" +
             "stomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -125,27 +125,27 @@ namespace Microsoft.Office.Interop.Access
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
     }
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
     [global::System.Runtime.InteropServices.GuidAttribute("08F6C819-3CFD-11D1-98BC-006008197D41")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     public class CurrentDataClass : CurrentData, _CurrentData
     {
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
     }
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(2)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(2)]
     [global::System.Runtime.InteropServices.GuidAttribute("08F6C811-3CFD-11D1-98BC-006008197D41")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -167,7 +167,7 @@ namespace Microsoft.Office.Interop.Access
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
 
@@ -177,7 +177,7 @@ namespace Microsoft.Office.Interop.Access
     }
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(34)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(34)]
     [global::System.Runtime.InteropServices.GuidAttribute("3B06E967-E47C-11CD-8701-00AA003F0F07")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -186,7 +186,7 @@ namespace Microsoft.Office.Interop.Access
     {
 
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-5003)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -194,7 +194,7 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual string get_accName([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-5004)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -202,7 +202,7 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual string get_accValue([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-5005)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -212,7 +212,7 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5006)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual object get_accRole([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
@@ -222,7 +222,7 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5007)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual object get_accState([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
@@ -230,14 +230,14 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5008)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual string get_accHelp([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5009)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual int get_accHelpTopic([global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string pszHelpFile, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
@@ -245,7 +245,7 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5010)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual string get_accKeyboardShortcut([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
@@ -253,50 +253,50 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5013)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual string get_accDefaultAction([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5014)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void accSelect([global::System.Runtime.InteropServices.InAttribute()] int flagsSelect, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5015)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void accLocation(out int pxLeft, out int pyTop, out int pcxWidth, out int pcyHeight, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5016)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual object accNavigate([global::System.Runtime.InteropServices.InAttribute()] int navDir, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varStart);
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5017)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual object accHitTest([global::System.Runtime.InteropServices.InAttribute()] int xLeft, [global::System.Runtime.InteropServices.InAttribute()] int yTop);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5018)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void accDoDefaultAction([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild);
 
 
 
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-5003)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
         public extern virtual void set_accName([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object varChild, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string pszName);
 
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1088)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1088)]
         [global::System.Runtime.InteropServices.DispIdAttribute(-5004)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [global::System.Runtime.CompilerServices.SpecialName]
@@ -319,7 +319,7 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual void Requery();
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2023)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void Goto();
 
@@ -329,7 +329,7 @@ namespace Microsoft.Office.Interop.Access
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-5)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual object _Evaluate([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string bstrExpr, [global::System.Runtime.InteropServices.InAttribute()] ref object[] ppsa);
 
@@ -338,7 +338,7 @@ namespace Microsoft.Office.Interop.Access
         public extern virtual void Move([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Left, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Top, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Width, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.OptionalAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object Height);
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
 
@@ -360,7 +360,7 @@ namespace Microsoft.Office.Interop.Access
 
 
     [global::System.Reflection.DefaultMemberAttribute("Document")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(18)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(18)]
     [global::System.Runtime.InteropServices.GuidAttribute("493D8A73-1DB1-11D1-98A2-006008197D41")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -371,14 +371,14 @@ namespace Microsoft.Office.Interop.Access
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual void ApplyTheme([global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string ThemeName);
 
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         public extern virtual bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
     }
 
 
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4176)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(4176)]
     [global::System.Runtime.InteropServices.GuidAttribute("493D8A71-1DB1-11D1-98A2-006008197D41")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     public interface DataAccessPages : global::System.Collections.IEnumerable
@@ -386,7 +386,7 @@ namespace Microsoft.Office.Interop.Access
 
 
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2087)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2087)]
         object Parent
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -395,7 +395,7 @@ namespace Microsoft.Office.Interop.Access
             get;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(0)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(0)]
         DataAccessPage this[[global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object var]
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -404,7 +404,7 @@ namespace Microsoft.Office.Interop.Access
             get;
         }
 
-        [global::System.Runtime.InteropServices.DispIdAttribute(((int)(2001)))]
+        [global::System.Runtime.InteropServices.DispIdAttribute(2001)]
         int Count
         {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
@@ -415,7 +415,7 @@ namespace Microsoft.Office.Interop.Access
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(1)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(1)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, Cu" +
             "stomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -424,7 +424,7 @@ namespace Microsoft.Office.Interop.Access
 
 
         [global::System.Runtime.InteropServices.DispIdAttribute(2448)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(64)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = global::System.Runtime.CompilerServices.MethodCodeType.Runtime)]
         bool IsMemberSafe([global::System.Runtime.InteropServices.InAttribute()] int dispid);
     }

@@ -10,7 +10,7 @@ namespace Microsoft.Office.Interop.Access {
     /// </summary>
     /// <guid>{3B06E959-E47C-11CD-8701-00AA003F0F07}</guid>
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
-    [TypeLibTypeAttribute(((short)(34)))]
+    [TypeLibTypeAttribute(34)]
     [ComSourceInterfaces("Microsoft.Office.Interop.Access.DispListBoxEvents\0Microsoft.Offic" +
         "e.Interop.Access._ListBoxEvents\0\0")]
     [GuidAttribute("3B06E959-E47C-11CD-8701-00AA003F0F07")]
@@ -74,92 +74,92 @@ namespace Microsoft.Office.Interop.Access {
         public extern event _ListBoxEvents_KeyUpEventHandler KeyUp;
 
         [DispId(-5003)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accName([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5004)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accValue([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5005)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accDescription([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5006)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_accRole([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5007)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_accState([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5008)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accHelp([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5009)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern int get_accHelpTopic([MarshalAs(UnmanagedType.BStr)] out string pszHelpFile, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild) ;
 
         [DispId(-5010)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accKeyboardShortcut([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5013)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accDefaultAction([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5014)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void accSelect([In] int flagsSelect, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5015)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void accLocation(out int pxLeft, out int pyTop, out int pcxWidth, out int pcyHeight, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5016)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object accNavigate([In] int navDir, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varStart);
 
         [DispId(-5017)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object accHitTest([In] int xLeft, [In] int yTop);
 
         [DispId(-5018)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void accDoDefaultAction([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
 
         [DispId(-5003)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void set_accName([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild, [In, Optional, MarshalAs(UnmanagedType.BStr)] string pszName);
 
         [DispId(-5004)]
-        [TypeLibFuncAttribute(((short)(1088)))]
+        [TypeLibFuncAttribute(1088)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void set_accValue([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild, [In, Optional, MarshalAs(UnmanagedType.BStr)] string pszValue);
 
@@ -194,7 +194,7 @@ namespace Microsoft.Office.Interop.Access {
         public virtual extern void Requery();
 
         [DispId(2023)]
-        [TypeLibFuncAttribute(((short)(64)))]
+        [TypeLibFuncAttribute(64)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void Goto();
 
@@ -203,7 +203,7 @@ namespace Microsoft.Office.Interop.Access {
         public virtual extern void SetFocus();
 
         [DispId(-5)]
-        [TypeLibFuncAttribute(((short)(64)))]
+        [TypeLibFuncAttribute(64)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object _Evaluate([In, MarshalAs(UnmanagedType.BStr)] string bstrExpr, [In] params object[] ppsa);
@@ -221,7 +221,7 @@ namespace Microsoft.Office.Interop.Access {
         public virtual extern void RemoveItem([In, MarshalAs(UnmanagedType.Struct)] object Index);
 
         [DispId(2448)]
-        [TypeLibFuncAttribute(((short)(64)))]
+        [TypeLibFuncAttribute(64)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern bool IsMemberSafe([In] int dispid);
     }

@@ -30,7 +30,7 @@ namespace Microsoft.Office.Interop.Access {
 
     [ComVisible(false)]
     [ComEventInterface(typeof(_PageEvents), typeof(_PageEvents_EventProvider))]
-    [TypeLibType((short)16)]
+    [TypeLibType(16)]
     public interface _PageEvents_Event {
         event _PageEvents_ClickEventHandler Click;
         event _PageEvents_DblClickEventHandler DblClick;
@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Access {
 
     [ComVisible(false)]
     [ComEventInterface(typeof(_PageHdrFtrInReportEvents), typeof(_PageHdrFtrInReportEvents_EventProvider))]
-    [TypeLibType((short)16)]
+    [TypeLibType(16)]
     public interface _PageHdrFtrInReportEvents_Event {
         event _PageHdrFtrInReportEvents_FormatEventHandler Format;
         event _PageHdrFtrInReportEvents_PrintEventHandler Print;
@@ -115,55 +115,55 @@ namespace Microsoft.Office.Interop.Access {
     public interface _Page : Microsoft.Office.Core.IAccessible {
         // Inheritance: IAccessible
         [DispId(-5003)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accName([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5004)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accValue([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5005)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accDescription([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5006)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_accRole([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5007)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object get_accState([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5008)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accHelp([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5009)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         int get_accHelpTopic([MarshalAs(UnmanagedType.BStr)] out string pszHelpFile, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5010)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accKeyboardShortcut([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5013)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         string get_accDefaultAction([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5014)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         void accSelect([In] int flagsSelect, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5015)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         void accLocation(
           [Out] out int pxLeft,
           [Out] out int pyTop,
@@ -172,25 +172,25 @@ namespace Microsoft.Office.Interop.Access {
           [In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5016)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object accNavigate([In] int navDir, [In, Optional, MarshalAs(UnmanagedType.Struct)] object varStart);
 
         [DispId(-5017)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object accHitTest([In] int xLeft, [In] int yTop);
 
         [DispId(-5018)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         void accDoDefaultAction([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild);
         
         [DispId(-5003)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         void set_accName([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild, [In, Optional, MarshalAs(UnmanagedType.BStr)] string pszName);
         
         [DispId(-5004)]
-        [TypeLibFunc((short)1088)]
+        [TypeLibFunc(1088)]
         void set_accValue([In, Optional, MarshalAs(UnmanagedType.Struct)] object varChild, [In, Optional, MarshalAs(UnmanagedType.BStr)] string pszValue);
         
         // Members of _Page
@@ -198,7 +198,7 @@ namespace Microsoft.Office.Interop.Access {
         void SizeToFit();
 
         [DispId(-5)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object _Evaluate([In, MarshalAs(UnmanagedType.BStr)] string bstrExpr, [In] ref object[] ppsa);
 
@@ -206,7 +206,7 @@ namespace Microsoft.Office.Interop.Access {
         void Requery();
 
         [DispId(2023)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         void Goto();
 
         [DispId(2022)]
@@ -216,20 +216,20 @@ namespace Microsoft.Office.Interop.Access {
         void Move([In, MarshalAs(UnmanagedType.Struct)] object Left, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Top, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Width, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Height);
 
         [DispId(2448)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         bool IsMemberSafe([In] int dispid);
 
         [DispId(2503)]
         void SetTabOrder();
     }
     
-    [Guid("3B06E960-E47C-11CD-8701-00AA003F0F07"), ComImport, TypeLibType((short)4304)]
+    [Guid("3B06E960-E47C-11CD-8701-00AA003F0F07"), ComImport, TypeLibType(4304)]
     public interface _PageBreak {
         [DispId(2151)]
         void SizeToFit();
 
         [DispId(-5)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object _Evaluate([In, MarshalAs(UnmanagedType.BStr)] string bstrExpr, [In] ref object[] ppsa);
         
@@ -237,7 +237,7 @@ namespace Microsoft.Office.Interop.Access {
         [DispId(2328)]
         void Move([In, MarshalAs(UnmanagedType.Struct)] object Left, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Top, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Width, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Height);
         [DispId(2448)]
-        [TypeLibFunc((short)64)]
+        [TypeLibFunc(64)]
         bool IsMemberSafe([In] int dispid);
     }
     
@@ -248,7 +248,7 @@ namespace Microsoft.Office.Interop.Access {
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class _PageHdrFtrInReportClass : _Section, _PageHdrFtrInReport, _PageHdrFtrInReportEvents_Event {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(2448), TypeLibFunc((short)64)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(2448), TypeLibFunc(64)]
         public virtual extern bool IsMemberSafe([In] int dispid);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2503)]
         public virtual extern void SetTabOrder();

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Access {
     /// The interface Module.
     /// </summary>
     /// <guid>{331FDCFE-CF31-11CD-8701-00AA003F0F07}</guid>
-    [TypeLibTypeAttribute(((short)(4288)))]
+    [TypeLibTypeAttribute(4288)]
     [GuidAttribute("331FDCFE-CF31-11CD-8701-00AA003F0F07")]
     [ComImportAttribute()]
     public interface Module {
@@ -190,7 +190,7 @@ namespace Microsoft.Office.Interop.Access {
         /// </summary>
         /// <dispid>2448</dispid>
         [DispId(2448)]
-        [TypeLibFuncAttribute(((short)(64)))]
+        [TypeLibFuncAttribute(64)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         bool IsMemberSafe([In] int dispid);
     }

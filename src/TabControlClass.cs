@@ -15,91 +15,91 @@ namespace Microsoft.Office.Interop.Access {
         [DispId(-5003)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern string get_accName([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5004)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern string get_accValue([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5005)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accDescription([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5006)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_accRole([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5007)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object get_accState([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5008)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern string get_accHelp([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5009)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern int get_accHelpTopic([Out()] [MarshalAs(UnmanagedType.BStr)] out string pszHelpFile, [MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5010)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accKeyboardShortcut([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5013)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string get_accDefaultAction([MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5014)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern void accSelect([In()] int flagsSelect, [In()] [MarshalAs(UnmanagedType.Struct)] [Optional()] object varChild);
 
         [DispId(-5015)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern void accLocation(out int pxLeft, out int pyTop, out int pcxWidth, out int pcyHeight, [MarshalAs(UnmanagedType.Struct)] [In()] [Optional()] object varChild);
 
         [DispId(-5016)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern object accNavigate([In()] int navDir, [MarshalAs(UnmanagedType.Struct)] [Optional()] [In()] object varStart);
 
         [DispId(-5017)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object accHitTest([In()] int xLeft, [In()] int yTop);
 
         [DispId(-5018)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern void accDoDefaultAction([MarshalAs(UnmanagedType.Struct)] [Optional()] [In()] object varChild);
 
         [DispId(-5003)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern void set_accName([MarshalAs(UnmanagedType.Struct)] [Optional()] [In()] object varChild, [MarshalAs(UnmanagedType.BStr)] [Optional()] [In()] string pszName);
 
         [DispId(-5004)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(1088)))]
+        [TypeLibFunc(1088)]
         public virtual extern void set_accValue([MarshalAs(UnmanagedType.Struct)] [Optional()] [In()] object varChild, [Optional()] [MarshalAs(UnmanagedType.BStr)] [In()] string pszValue);
 
         [DispId(2151)]
@@ -109,7 +109,7 @@ namespace Microsoft.Office.Interop.Access {
         [DispId(-5)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(64)]
         public virtual extern object _Evaluate([MarshalAs(UnmanagedType.BStr)] [In()] string bstrExpr, [In()] ref object[] ppsa);
 
         [DispId(-4)]
@@ -117,7 +117,7 @@ namespace Microsoft.Office.Interop.Access {
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler," +
             " CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d" +
             "50a3a")]
-        [TypeLibFunc(((short)(65)))]
+        [TypeLibFunc(65)]
         public virtual extern IEnumerator GetEnumerator();
 
         [DispId(2328)]
@@ -126,7 +126,7 @@ namespace Microsoft.Office.Interop.Access {
 
         [DispId(2448)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(64)]
         public virtual extern bool IsMemberSafe([In()] int dispid);
 
         [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
