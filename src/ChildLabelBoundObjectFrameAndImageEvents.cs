@@ -288,7 +288,7 @@ namespace Microsoft.Office.Interop.Access
             // Add and remove for every event lock this same provider instance, so the helper list
             // and m_ConnectionPoint only change under one lock. The finally block releases the
             // lock even when Init or Advise throws.
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 // Init runs only while no connection point is held. It also replaces the helper
@@ -321,7 +321,7 @@ namespace Microsoft.Office.Interop.Access
         public void add_DblClick(_ImageEvents_DblClickEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -347,7 +347,7 @@ namespace Microsoft.Office.Interop.Access
         public void add_MouseDown(_ImageEvents_MouseDownEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -373,7 +373,7 @@ namespace Microsoft.Office.Interop.Access
         public void add_MouseMove(_ImageEvents_MouseMoveEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -399,7 +399,7 @@ namespace Microsoft.Office.Interop.Access
         public void add_MouseUp(_ImageEvents_MouseUpEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -444,7 +444,7 @@ namespace Microsoft.Office.Interop.Access
         public void remove_Click(_ImageEvents_ClickEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 // This is null before any add and after the last remove. A remove at that point,
@@ -483,8 +483,8 @@ namespace Microsoft.Office.Interop.Access
                                     // sees a null m_ConnectionPoint, runs Init again and looks the
                                     // connection point up afresh.
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
-                                    this.m_aEventSinkHelpers = (System.Collections.ArrayList)null;
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                     break;
                                 }
                             }
@@ -512,7 +512,7 @@ namespace Microsoft.Office.Interop.Access
         public void remove_DblClick(_ImageEvents_DblClickEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -539,8 +539,8 @@ namespace Microsoft.Office.Interop.Access
                                     // The last helper is gone, so the connection point is released
                                     // and both fields reset for the next add_ call.
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
-                                    this.m_aEventSinkHelpers = (System.Collections.ArrayList)null;
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                     break;
                                 }
                             }
@@ -565,7 +565,7 @@ namespace Microsoft.Office.Interop.Access
         public void remove_MouseDown(_ImageEvents_MouseDownEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -588,8 +588,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
-                                    this.m_aEventSinkHelpers = (System.Collections.ArrayList)null;
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                     break;
                                 }
                             }
@@ -614,7 +614,7 @@ namespace Microsoft.Office.Interop.Access
         public void remove_MouseMove(_ImageEvents_MouseMoveEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -637,8 +637,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
-                                    this.m_aEventSinkHelpers = (System.Collections.ArrayList)null;
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                     break;
                                 }
                             }
@@ -663,7 +663,7 @@ namespace Microsoft.Office.Interop.Access
         public void remove_MouseUp(_ImageEvents_MouseUpEventHandler eventHandler)
         {
             object obj;
-            Monitor.Enter((object)(obj = this));
+            Monitor.Enter(obj = this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -686,8 +686,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
-                                    this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)null;
-                                    this.m_aEventSinkHelpers = (System.Collections.ArrayList)null;
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
                                     break;
                                 }
                             }

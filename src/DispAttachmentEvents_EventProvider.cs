@@ -41,7 +41,7 @@ namespace Microsoft.Office.Interop.Access
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pConnectionPoint);
             // The point is stored only after the lookup returns, so the null check in each add
             // remains the sign that Init has to run.
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPoint = pConnectionPoint;
             // A new list is made each time Init runs. That happens only while the previous list is
             // already null, so no live helpers are dropped here.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -67,14 +67,14 @@ namespace Microsoft.Office.Interop.Access
                 int cookie = 0;
                 // Advise registers the sink with the event source and hands back a cookie. If it
                 // throws, the helper is never added to the list and the list is left unchanged.
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is the only key Unadvise accepts later, so it has to be kept on the
                 // helper.
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_BeforeUpdateDelegate = handler;
                 // Keeping the helper in the list holds a reference to it for as long as it is
                 // advised, and lets the matching remove find it again.
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -147,10 +147,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_AfterUpdateDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -199,10 +199,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_EnterDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -251,10 +251,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_ExitDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -301,10 +301,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_DirtyDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -352,10 +352,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_ChangeDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -403,10 +403,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_GotFocusDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -453,10 +453,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_LostFocusDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -503,10 +503,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_ClickDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -554,10 +554,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_DblClickDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -605,10 +605,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_MouseDownDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -655,10 +655,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_MouseMoveDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -705,10 +705,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_MouseUpDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -755,10 +755,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_KeyDownDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -806,10 +806,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_KeyPressDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -856,10 +856,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_KeyUpDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -906,10 +906,10 @@ namespace Microsoft.Office.Interop.Access
                 }
                 Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper sinkHelper = new Microsoft.Office.Interop.Access.DispAttachmentEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 sinkHelper.m_AttachmentCurrentDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Access {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             System.Guid mostDerivedInterface = new System.Guid(new byte[] { 108, 82, 112, 46, 209, 146, 204, 67, 165, 123, 237, 72, 188, 204, 113, 29 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref mostDerivedInterface, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -10,8 +10,8 @@ namespace Microsoft.Office.Interop.Access
         private void Init()
         {
             IConnectionPoint TempConnectionPoint=null;
-            System.Guid TempGuid=new System.Guid(new byte[]{(byte)0x6A,(byte)0x52,(byte)0x70,(byte)0x2E,(byte)0xD1,(byte)0x92,(byte)0xCC,(byte)0x43,(byte)0xA5,(byte)0x7B,(byte)0xED,(byte)0x48,(byte)0xBC,
-        (byte)0xCC,(byte)0x71,(byte)0x1D});
+            System.Guid TempGuid=new System.Guid(new byte[]{0x6A,0x52,0x70,0x2E,0xD1,0x92,0xCC,0x43,0xA5,0x7B,0xED,0x48,0xBC,
+        0xCC,0x71,0x1D});
             m_ConnectionPointContainer.FindConnectionPoint( ref TempGuid, out TempConnectionPoint);
             m_ConnectionPoint = TempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -7,7 +7,7 @@ namespace Microsoft.Office.Interop.Access
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint cp;
 			System.Guid tmp = new System.Guid(new byte[] { 107, 82, 112, 46, 209, 146, 204, 67, 165, 123, 237, 72, 188, 204, 113, 29 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+			this.m_ConnectionPoint = cp;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_Click(DispCommandButtonEvents_ClickEventHandler h)

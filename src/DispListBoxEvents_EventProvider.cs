@@ -26,7 +26,7 @@ namespace Microsoft.Office.Interop.Access
             IConnectionPoint tmpConnectionPoint = null;
             Guid tmpIID = new Guid ("2E705273-92D1-43CC-A57B-ED48BCCC711D");
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList (); 
         }
         #endregion //Initialize ConnectionPoint

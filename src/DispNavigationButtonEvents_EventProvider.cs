@@ -24,13 +24,13 @@ namespace Microsoft.Office.Interop.Access
         {
             IConnectionPoint pConnectionPoint = null;
             Guid key = new Guid(new byte[] {
-                            (byte)0x96, (byte)0xe9, (byte)0x6, (byte)0x3b,
-                            (byte)0x7c, (byte)0xe4,
-                            (byte)0xcd, (byte)0x11,
-                            (byte)0x87, (byte)0x1, (byte)0x0, (byte)0xaa, (byte)0x0, (byte)0x3f, (byte)0xf, (byte)0x7 });
+                            0x96, 0xe9, 0x6, 0x3b,
+                            0x7c, 0xe4,
+                            0xcd, 0x11,
+                            0x87, 0x1, 0x0, 0xaa, 0x0, 0x3f, 0xf, 0x7 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref key, out pConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)pConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 

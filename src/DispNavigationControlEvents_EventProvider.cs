@@ -18,7 +18,7 @@ namespace Microsoft.Office.Interop.Access
             // into an exception. m_ConnectionPoint then stays null, and the add that triggered
             // Init throws before any helper is created.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpEventInterfaceId, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // A new list goes with each new connection point. Init sets both fields together, and
             // remove and Dispose clear them together, so both are null or both are set.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

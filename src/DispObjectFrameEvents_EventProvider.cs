@@ -82,7 +82,7 @@ namespace Microsoft.Office.Interop.Access {
             IConnectionPoint pConnectionPoint = null;
             Guid tmp = new Guid(new byte[] { 0x6d, 0x52, 0x70, 0x2e, 0xd1, 0x92, 0xcc, 0x43, 0xa5, 0x7b, 0xed, 0x48, 0xbc, 0xcc, 0x71, 0x1d });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pConnectionPoint);
-            m_ConnectionPoint	= (IConnectionPoint) pConnectionPoint;
+            m_ConnectionPoint	= pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -14,7 +14,7 @@ namespace Microsoft.Office.Interop.Access
             System.Guid riid = new System.Guid(0x2e70527a, 0x92d1, 0x43cc, 0xa5, 0x7b, 0xed, 0x48, 0xbc, 0xcc, 0x71, 0x1d);
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -95,7 +95,7 @@ namespace Microsoft.Office.Interop.Access
                              0xbc, 0xcc, 0x71, 0x1d
                      });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref guidCP, out point);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)point;
+            this.m_ConnectionPoint = point;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -14,7 +14,7 @@ namespace Microsoft.Office.Interop.Access
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid gUID = new Guid(new byte[] { 0x77, 0x52, 0x70, 0x2e, 0xd1, 0x92, 0xcc, 0x43, 0xa5, 0x7b, 0xed, 0x48, 0xbc, 0xcc, 0x71, 0x1d });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -93,7 +93,7 @@ namespace Microsoft.Office.Interop.Access
             // A failure here surfaces as an exception and leaves m_ConnectionPoint null, so the
             // next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iidDisp, out pp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pp;
+            this.m_ConnectionPoint = pp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -133,7 +133,7 @@ namespace Microsoft.Office.Interop.Access {
 			15,
 			7});
 			m_ConnectionPointContainer.FindConnectionPoint(ref tempGUID, out tempConnectionPoint);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+			m_ConnectionPoint = tempConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		

@@ -608,7 +608,7 @@ namespace Microsoft.Office.Interop.Access
             // A failing result from the host, such as no connection point for this interface,
             // surfaces as an exception, and the fields stay as they were.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = (IConnectionPoint) tmpConnectionPoint;
+            m_ConnectionPoint = tmpConnectionPoint;
             // A fresh list replaces any earlier one. This is sound only because Init runs while
             // m_ConnectionPoint is null, and the remove methods clear the list together with it.
             m_aEventSinkHelpers = new ArrayList();

@@ -100,7 +100,7 @@ namespace Microsoft.Office.Interop.Access
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempIConnectionPoint = null;
             System.Guid tempGuid = new System.Guid(new byte[] { 72, 67, 158, 188, 55, 240, 205, 17, 135, 1, 0, 170, 0, 63, 15, 7 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempIConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempIConnectionPoint;
+            m_ConnectionPoint = tempIConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

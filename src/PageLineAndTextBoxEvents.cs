@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Access {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             global::System.Guid tempGuid = new Guid(new byte[] {117, 233, 6, 59, 124, 228, 205, 17, 135, 1, 0, 170, 0, 63, 15, 7});
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         
@@ -262,7 +262,7 @@ namespace Microsoft.Office.Interop.Access {
             global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
             global::System.Guid tempGuid = new Guid(new byte[] {67, 67, 158, 188, 55, 240, 205, 17, 135, 1, 0, 170, 0, 63, 15, 7});
             m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         

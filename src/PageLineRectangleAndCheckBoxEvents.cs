@@ -100,7 +100,7 @@ namespace Microsoft.Office.Interop.Access
                                       );
 
             m_ConnectionPointContainer.FindConnectionPoint(ref guidEventInterface, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -451,7 +451,7 @@ namespace Microsoft.Office.Interop.Access
                                       );
 
             m_ConnectionPointContainer.FindConnectionPoint(ref guidEventInterface, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -558,7 +558,7 @@ namespace Microsoft.Office.Interop.Access
                                       );
 
             m_ConnectionPointContainer.FindConnectionPoint(ref guidEventInterface, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

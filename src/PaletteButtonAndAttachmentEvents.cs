@@ -658,7 +658,7 @@ namespace Microsoft.Office.Interop.Access {
             Guid DispPaletteButtonEvents = new Guid(new byte[] {
                 0x7F, 0x52, 0x70, 0x2E, 0xD1, 0x92, 0xCC, 0x43, 0xA5, 0x7B, 0xED, 0x48, 0xBC, 0xCC, 0x71, 0x1D });
             m_ConnectionPointContainer.FindConnectionPoint(ref DispPaletteButtonEvents, out aConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)aConnectionPoint;
+            m_ConnectionPoint = aConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -15,7 +15,7 @@ namespace Microsoft.Office.Interop.Access
                 (new byte[] { 124, 82, 112, 46, 209, 146, 204, 67, 165, 123, 237, 72, 188, 204, 113, 29 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref IID, out connpoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connpoint;
+            m_ConnectionPoint = connpoint;
 
             // Create an array to keep track of sinks (event handlers).
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -743,7 +743,7 @@ namespace Microsoft.Office.Interop.Access
                 (new byte[] { 66, 67, 158, 188, 55, 240, 205, 17, 135, 1, 0, 170, 0, 63, 15, 7 });
 
             m_ConnectionPointContainer.FindConnectionPoint(ref IID, out connpoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connpoint;
+            m_ConnectionPoint = connpoint;
 
             // Create an array to keep track of sinks (event handlers).
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -37,7 +37,7 @@ namespace Microsoft.Office.Interop.Access {
             // not expose it, this call throws, and m_ConnectionPoint stays null for the next
             // attempt.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCPT);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCPT));
+            this.m_ConnectionPoint = pCPT;
             // The list is created only after the connection point is found, so a non-null list
             // always pairs with a live connection point.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -352,7 +352,7 @@ namespace Microsoft.Office.Interop.Access {
                         113,
                         29});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCPT);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCPT));
+            this.m_ConnectionPoint = pCPT;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -962,7 +962,7 @@ namespace Microsoft.Office.Interop.Access {
                         113,
                         29});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCPT);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCPT));
+            this.m_ConnectionPoint = pCPT;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -1141,7 +1141,7 @@ namespace Microsoft.Office.Interop.Access {
                         113,
                         29});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out pCPT);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCPT));
+            this.m_ConnectionPoint = pCPT;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

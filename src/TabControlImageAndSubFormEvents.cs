@@ -124,7 +124,7 @@ namespace Microsoft.Office.Interop.Access {
             // Finds the connection point on the container given to the constructor. Advise and
             // Unadvise in the add and remove methods go through it.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            m_ConnectionPoint = tmp;
             // The list holds one helper per subscription. It is created together with the
             // connection point and set back to null together with it.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -754,7 +754,7 @@ namespace Microsoft.Office.Interop.Access {
             // The container comes from the constructor. Every helper is later advised and
             // unadvised through the connection point found here.
             m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            m_ConnectionPoint = tmp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

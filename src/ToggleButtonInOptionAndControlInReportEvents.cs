@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Access {
                         15,
                         7});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            this.m_ConnectionPoint = cp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -36,10 +36,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_GotFocusDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -86,10 +86,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_LostFocusDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -136,10 +136,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_MouseDownDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -186,10 +186,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_MouseMoveDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -236,10 +236,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_MouseUpDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -286,10 +286,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_KeyDownDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -336,10 +336,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_KeyPressDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -386,10 +386,10 @@ namespace Microsoft.Office.Interop.Access {
                 }
                 Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper sh = new Microsoft.Office.Interop.Access._ToggleButtonInOptionEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sh)), out cookie);
+                this.m_ConnectionPoint.Advise(sh, out cookie);
                 sh.m_dwCookie = cookie;
                 sh.m_KeyUpDelegate = handler;
-                this.m_aEventSinkHelpers.Add(((object)(sh)));
+                this.m_aEventSinkHelpers.Add(sh);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -469,7 +469,7 @@ namespace Microsoft.Office.Interop.Access {
                         113,
                         29});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(cp));
+            this.m_ConnectionPoint = cp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -37,7 +37,7 @@ namespace Microsoft.Office.Interop.Access
             // example when the container has no connection point for this ID. Neither field has
             // been assigned yet, so m_ConnectionPoint stays null and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g_, out tmp);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            m_ConnectionPoint = tmp;
             // The list is created only after the connection point is stored, so a throw in
             // FindConnectionPoint leaves both fields null together.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -15,7 +15,7 @@ namespace Microsoft.Office.Interop.Access
             System.Guid riid = new System.Guid(0xBC9E4345, 0xF037, 0x11CD, 0x87, 0x01, 0x00, 0xAA, 0x00, 0x3F, 0x0F, 0x07);
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

@@ -35,7 +35,7 @@ namespace Microsoft.Office.Interop.Access
                     7
                 });
             m_ConnectionPointContainer.FindConnectionPoint(ref guidTemp, out objTemp);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)objTemp;
+            this.m_ConnectionPoint = objTemp;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

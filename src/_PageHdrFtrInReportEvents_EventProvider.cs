@@ -16,28 +16,28 @@ namespace Microsoft.Office.Interop.Access
             IConnectionPoint tmp;
 
             iid_IConnectionPoint = new Guid(new byte[] {
-                (byte)0x05,
-                (byte)0xE9,
-                (byte)0xD9,
-                (byte)0x7A,
-                (byte)0xF8,
-                (byte)0xBA,
-                (byte)0xCE,
-                (byte)0x11,
-                (byte)0xA6,
-                (byte)0x8A,
-                (byte)0x00,
-                (byte)0xAA,
-                (byte)0x00,
-                (byte)0x3F,
-                (byte)0x0F,
-                (byte)0x07 });
+                0x05,
+                0xE9,
+                0xD9,
+                0x7A,
+                0xF8,
+                0xBA,
+                0xCE,
+                0x11,
+                0xA6,
+                0x8A,
+                0x00,
+                0xAA,
+                0x00,
+                0x3F,
+                0x0F,
+                0x07 });
 
             m_ConnectionPointContainer.FindConnectionPoint(
                 ref iid_IConnectionPoint,
                 out tmp);
 
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPoint = tmp;
 
             m_aEventSinkHelpers = new ArrayList();
         }
@@ -89,7 +89,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_FormatDelegate != null) && helper.m_FormatDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_FormatDelegate != null) && helper.m_FormatDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -166,7 +166,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_PrintDelegate != null) && helper.m_PrintDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_PrintDelegate != null) && helper.m_PrintDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -243,7 +243,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -320,7 +320,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_DblClickDelegate != null) && helper.m_DblClickDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_DblClickDelegate != null) && helper.m_DblClickDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -397,7 +397,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -474,7 +474,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(handler);
 
 
                             if (temp_0001)
@@ -551,7 +551,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals((object)handler);
+                            bool temp_0001 = (helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(handler);
 
 
                             if (temp_0001)

@@ -77,13 +77,13 @@ namespace Microsoft.Office.Interop.Access
             : base()
         {
             this.m_dwCookie = 0;
-            this.m_FormatDelegate = (_PageHdrFtrInReportEvents_FormatEventHandler)null;
-            this.m_PrintDelegate = (_PageHdrFtrInReportEvents_PrintEventHandler)null;
-            this.m_ClickDelegate = (_PageHdrFtrInReportEvents_ClickEventHandler)null;
-            this.m_DblClickDelegate = (_PageHdrFtrInReportEvents_DblClickEventHandler)null;
-            this.m_MouseDownDelegate = (_PageHdrFtrInReportEvents_MouseDownEventHandler)null;
-            this.m_MouseMoveDelegate = (_PageHdrFtrInReportEvents_MouseMoveEventHandler)null;
-            this.m_MouseUpDelegate = (_PageHdrFtrInReportEvents_MouseUpEventHandler)null;
+            this.m_FormatDelegate = null;
+            this.m_PrintDelegate = null;
+            this.m_ClickDelegate = null;
+            this.m_DblClickDelegate = null;
+            this.m_MouseDownDelegate = null;
+            this.m_MouseMoveDelegate = null;
+            this.m_MouseUpDelegate = null;
         }
     }
 }

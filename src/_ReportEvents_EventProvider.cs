@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Access
 			IConnectionPoint ppCP = null;
 			Guid riid = new Guid(new byte[] { 135, 26, 40, 215, 48, 75, 197, 65, 171, 123, 250, 191, 154, 53, 68, 42 });
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			m_ConnectionPoint = (IConnectionPoint)ppCP;
+			m_ConnectionPoint = ppCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_Open(_ReportEvents_OpenEventHandler handler)

@@ -14,7 +14,7 @@ namespace Microsoft.Office.Interop.Access
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             Guid gUID = new Guid(new byte[] { 0x61, 0x43, 0x9e, 0xbc, 0x37, 240, 0xcd, 0x11, 0x87, 1, 0, 170, 0, 0x3f, 15, 7 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out pCP);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

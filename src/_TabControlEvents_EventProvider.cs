@@ -25,7 +25,7 @@ namespace Microsoft.Office.Interop.Access {
                         15, 
                         7});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPoint = tempConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -13,7 +13,7 @@ namespace Microsoft.Office.Interop.Access
 			IConnectionPoint  tmp;
 			Guid eventsGuid = new Guid(new byte[]{64,67,158,188,55,240,205,17,135,1,0,170,0,63,15,7});
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out tmp);
-			m_ConnectionPoint = (IConnectionPoint)tmp;
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		public event _TextBoxEvents_BeforeUpdateEventHandler BeforeUpdate

@@ -23,7 +23,7 @@ namespace Microsoft.Office.Interop.Access
             // A failing lookup throws before m_ConnectionPoint is assigned, so the field stays
             // null and the next add tries Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out source);
-            this.m_ConnectionPoint = (IConnectionPoint)source;
+            this.m_ConnectionPoint = source;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -39,7 +39,7 @@ namespace Microsoft.Office.Interop.Access
                 // The lock is on this instance, so adds and removes on any of the events cannot
                 // interleave over the shared list and connection point. The finally block releases
                 // it even when Init or Advise throws.
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // The connection point and the list are always set and cleared together, so a
@@ -50,16 +50,16 @@ namespace Microsoft.Office.Interop.Access
                     int pdwCookie = 0;
                     // The cookie returned here is kept on the helper. Remove hands it back to
                     // Unadvise to end exactly this one connection.
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_ClickDelegate = value;
                     // If Advise throws, this line is never reached: the helper is not listed and
                     // the handler stays unattached.
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             // Removes only the first helper whose Click slot equals value, using delegate
@@ -67,7 +67,7 @@ namespace Microsoft.Office.Interop.Access
             // never added, leaves everything unchanged.
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // A null list means the last handler on every event was already removed, so
@@ -80,7 +80,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_ClickDelegate != null && toggleButtonsEventSinkHelper.m_ClickDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_ClickDelegate != null && toggleButtonsEventSinkHelper.m_ClickDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -94,9 +94,9 @@ namespace Microsoft.Office.Interop.Access
                                 // Drops this provider's reference to the connection point. The
                                 // field is nulled right after, so the released wrapper is never
                                 // used again.
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -105,7 +105,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -119,26 +119,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_BeforeUpdateDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -149,15 +149,15 @@ namespace Microsoft.Office.Interop.Access
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                         // A helper added by another event has a null BeforeUpdate slot and is
                         // skipped by the null check.
-                        if (toggleButtonsEventSinkHelper.m_BeforeUpdateDelegate != null && toggleButtonsEventSinkHelper.m_BeforeUpdateDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_BeforeUpdateDelegate != null && toggleButtonsEventSinkHelper.m_BeforeUpdateDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -166,7 +166,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -180,26 +180,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_AfterUpdateDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -208,7 +208,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_AfterUpdateDelegate != null && toggleButtonsEventSinkHelper.m_AfterUpdateDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_AfterUpdateDelegate != null && toggleButtonsEventSinkHelper.m_AfterUpdateDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -217,9 +217,9 @@ namespace Microsoft.Office.Interop.Access
                             // keep the connection point alive.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -228,7 +228,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -241,26 +241,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_EnterDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -271,15 +271,15 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_EnterDelegate != null && toggleButtonsEventSinkHelper.m_EnterDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_EnterDelegate != null && toggleButtonsEventSinkHelper.m_EnterDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -288,7 +288,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -301,26 +301,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_ExitDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -329,7 +329,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_ExitDelegate != null && toggleButtonsEventSinkHelper.m_ExitDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_ExitDelegate != null && toggleButtonsEventSinkHelper.m_ExitDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -337,9 +337,9 @@ namespace Microsoft.Office.Interop.Access
                             // sees count 2 and keeps the connection point for Click.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -348,7 +348,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -361,26 +361,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_GotFocusDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     // Checked before any other field is touched, because a full teardown on any
@@ -391,15 +391,15 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_GotFocusDelegate != null && toggleButtonsEventSinkHelper.m_GotFocusDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_GotFocusDelegate != null && toggleButtonsEventSinkHelper.m_GotFocusDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -408,7 +408,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -421,26 +421,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_LostFocusDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -449,7 +449,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_LostFocusDelegate != null && toggleButtonsEventSinkHelper.m_LostFocusDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_LostFocusDelegate != null && toggleButtonsEventSinkHelper.m_LostFocusDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -457,9 +457,9 @@ namespace Microsoft.Office.Interop.Access
                             // helpers with different delegates stay connected.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -468,7 +468,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -481,26 +481,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_DblClickDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -509,7 +509,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_DblClickDelegate != null && toggleButtonsEventSinkHelper.m_DblClickDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_DblClickDelegate != null && toggleButtonsEventSinkHelper.m_DblClickDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -517,9 +517,9 @@ namespace Microsoft.Office.Interop.Access
                             // so releasing the connection point affects no other subscription.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -528,7 +528,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -541,26 +541,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_MouseDownDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -571,15 +571,15 @@ namespace Microsoft.Office.Interop.Access
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                         // Matching uses Equals on the delegate, so a different delegate instance
                         // built over the same target and method still matches.
-                        if (toggleButtonsEventSinkHelper.m_MouseDownDelegate != null && toggleButtonsEventSinkHelper.m_MouseDownDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_MouseDownDelegate != null && toggleButtonsEventSinkHelper.m_MouseDownDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -588,7 +588,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -601,26 +601,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_MouseMoveDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -629,7 +629,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_MouseMoveDelegate != null && toggleButtonsEventSinkHelper.m_MouseMoveDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_MouseMoveDelegate != null && toggleButtonsEventSinkHelper.m_MouseMoveDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -637,9 +637,9 @@ namespace Microsoft.Office.Interop.Access
                             // when the last MouseMove handler alone is gone.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -648,7 +648,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -661,26 +661,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_MouseUpDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -689,7 +689,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_MouseUpDelegate != null && toggleButtonsEventSinkHelper.m_MouseUpDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_MouseUpDelegate != null && toggleButtonsEventSinkHelper.m_MouseUpDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -697,9 +697,9 @@ namespace Microsoft.Office.Interop.Access
                             // connection point keep receiving calls.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -708,7 +708,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -721,26 +721,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_KeyDownDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -749,7 +749,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_KeyDownDelegate != null && toggleButtonsEventSinkHelper.m_KeyDownDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_KeyDownDelegate != null && toggleButtonsEventSinkHelper.m_KeyDownDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -757,9 +757,9 @@ namespace Microsoft.Office.Interop.Access
                             // when no other event is attached.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -768,7 +768,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -781,26 +781,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_KeyPressDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -809,7 +809,7 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_KeyPressDelegate != null && toggleButtonsEventSinkHelper.m_KeyPressDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_KeyPressDelegate != null && toggleButtonsEventSinkHelper.m_KeyPressDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
@@ -817,9 +817,9 @@ namespace Microsoft.Office.Interop.Access
                             // the stored cookie, then release only if the list is now empty.
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -828,7 +828,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -841,26 +841,26 @@ namespace Microsoft.Office.Interop.Access
         {
             add
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_ConnectionPoint == null)
                         this.Init();
                     _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = new _ToggleButtonEvents_SinkHelper();
                     int pdwCookie = 0;
-                    this.m_ConnectionPoint.Advise((object)toggleButtonsEventSinkHelper, out pdwCookie);
+                    this.m_ConnectionPoint.Advise(toggleButtonsEventSinkHelper, out pdwCookie);
                     toggleButtonsEventSinkHelper.m_dwCookie = pdwCookie;
                     toggleButtonsEventSinkHelper.m_KeyUpDelegate = value;
-                    this.m_aEventSinkHelpers.Add((object)toggleButtonsEventSinkHelper);
+                    this.m_aEventSinkHelpers.Add(toggleButtonsEventSinkHelper);
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
             remove
             {
-                Monitor.Enter((object)this);
+                Monitor.Enter(this);
                 try
                 {
                     if (this.m_aEventSinkHelpers == null)
@@ -871,15 +871,15 @@ namespace Microsoft.Office.Interop.Access
                     for (int index = 0; index < count; ++index)
                     {
                         _ToggleButtonEvents_SinkHelper toggleButtonsEventSinkHelper = (_ToggleButtonEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-                        if (toggleButtonsEventSinkHelper.m_KeyUpDelegate != null && toggleButtonsEventSinkHelper.m_KeyUpDelegate.Equals((object)value))
+                        if (toggleButtonsEventSinkHelper.m_KeyUpDelegate != null && toggleButtonsEventSinkHelper.m_KeyUpDelegate.Equals(value))
                         {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             this.m_ConnectionPoint.Unadvise(toggleButtonsEventSinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
-                                Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-                                this.m_ConnectionPoint = (IConnectionPoint)null;
-                                this.m_aEventSinkHelpers = (ArrayList)null;
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
                                 break;
                             }
                             break;
@@ -888,7 +888,7 @@ namespace Microsoft.Office.Interop.Access
                 }
                 finally
                 {
-                    Monitor.Exit((object)this);
+                    Monitor.Exit(this);
                 }
             }
         }
@@ -910,7 +910,7 @@ namespace Microsoft.Office.Interop.Access
         public void Dispose()
         {
             this.GetType().GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.Access {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
             System.Guid mostDerivedInterface = new System.Guid(new byte[] { 165, 34, 179, 144, 217, 241, 205, 17, 135, 1, 0, 170, 0, 63, 15, 7 });
             this.m_ConnectionPointContainer.FindConnectionPoint(ref mostDerivedInterface, out tmp);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+            this.m_ConnectionPoint = tmp;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
