@@ -284,11 +284,10 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF0 RID: 3824 RVA: 0x001C14E8 File Offset: 0x001C04E8
         public void add_Click(_ImageEvents_ClickEventHandler eventHandler)
         {
-            object obj;
             // Add and remove for every event lock this same provider instance, so the helper list
             // and m_ConnectionPoint only change under one lock. The finally block releases the
             // lock even when Init or Advise throws.
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 // Init runs only while no connection point is held. It also replaces the helper
@@ -312,7 +311,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -320,8 +319,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF2 RID: 3826 RVA: 0x001C15F4 File Offset: 0x001C05F4
         public void add_DblClick(_ImageEvents_DblClickEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -338,7 +336,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -346,8 +344,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF4 RID: 3828 RVA: 0x001C1700 File Offset: 0x001C0700
         public void add_MouseDown(_ImageEvents_MouseDownEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -364,7 +361,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -372,8 +369,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF6 RID: 3830 RVA: 0x001C180C File Offset: 0x001C080C
         public void add_MouseMove(_ImageEvents_MouseMoveEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -390,7 +386,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -398,8 +394,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF8 RID: 3832 RVA: 0x001C1918 File Offset: 0x001C0918
         public void add_MouseUp(_ImageEvents_MouseUpEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_ConnectionPoint == null)
@@ -416,7 +411,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -443,8 +438,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF1 RID: 3825 RVA: 0x001C156C File Offset: 0x001C056C
         public void remove_Click(_ImageEvents_ClickEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 // This is null before any add and after the last remove. A remove at that point,
@@ -503,7 +497,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -511,8 +505,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF3 RID: 3827 RVA: 0x001C1678 File Offset: 0x001C0678
         public void remove_DblClick(_ImageEvents_DblClickEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -556,7 +549,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -564,8 +557,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF5 RID: 3829 RVA: 0x001C1784 File Offset: 0x001C0784
         public void remove_MouseDown(_ImageEvents_MouseDownEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -605,7 +597,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -613,8 +605,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF7 RID: 3831 RVA: 0x001C1890 File Offset: 0x001C0890
         public void remove_MouseMove(_ImageEvents_MouseMoveEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -654,7 +645,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
@@ -662,8 +653,7 @@ namespace Microsoft.Office.Interop.Access
         // Token: 0x06000EF9 RID: 3833 RVA: 0x001C199C File Offset: 0x001C099C
         public void remove_MouseUp(_ImageEvents_MouseUpEventHandler eventHandler)
         {
-            object obj;
-            Monitor.Enter(obj = this);
+            Monitor.Enter(this);
             try
             {
                 if (this.m_aEventSinkHelpers != null)
@@ -703,7 +693,7 @@ namespace Microsoft.Office.Interop.Access
             }
             finally
             {
-                Monitor.Exit(obj);
+                Monitor.Exit(this);
             }
             return;
         }
