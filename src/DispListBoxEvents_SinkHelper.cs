@@ -16,11 +16,11 @@ namespace Microsoft.Office.Interop.Access
     public sealed class DispListBoxEvents_SinkHelper : DispListBoxEvents
     {
         #region Methods
-        public void BeforeUpdate (ref  System.Int16 arg0) 
+        public void BeforeUpdate (ref  System.Int16 Cancel) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_BeforeUpdateDelegate)
-                this.m_BeforeUpdateDelegate (out arg0);
+                this.m_BeforeUpdateDelegate (out Cancel);
         }
 
         public void AfterUpdate () 
@@ -37,11 +37,11 @@ namespace Microsoft.Office.Interop.Access
                 this.m_EnterDelegate ();
         }
 
-        public void Exit (ref  System.Int16 arg0) 
+        public void Exit (ref  System.Int16 Cancel) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_ExitDelegate)
-                this.m_ExitDelegate (out arg0);
+                this.m_ExitDelegate (out Cancel);
         }
 
         public void GotFocus () 
@@ -65,53 +65,53 @@ namespace Microsoft.Office.Interop.Access
                 this.m_ClickDelegate ();
         }
 
-        public void DblClick (ref  System.Int16 arg0) 
+        public void DblClick (ref  System.Int16 Cancel) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_DblClickDelegate)
-                this.m_DblClickDelegate (out arg0);
+                this.m_DblClickDelegate (out Cancel);
         }
 
-        public void MouseDown (ref  System.Int16 arg0, ref  System.Int16 arg1, ref  float arg2, ref  float arg3) 
+        public void MouseDown (ref  System.Int16 Button, ref  System.Int16 Shift, ref  float X, ref  float Y) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_MouseDownDelegate)
-                this.m_MouseDownDelegate (ref arg0, ref arg1, ref arg2, ref arg3);
+                this.m_MouseDownDelegate (ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void MouseMove (ref  System.Int16 arg0, ref  System.Int16 arg1, ref  float arg2, ref  float arg3) 
+        public void MouseMove (ref  System.Int16 Button, ref  System.Int16 Shift, ref  float X, ref  float Y) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_MouseMoveDelegate)
-                this.m_MouseMoveDelegate (ref arg0, ref arg1, ref arg2, ref arg3);
+                this.m_MouseMoveDelegate (ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void MouseUp (ref  System.Int16 arg0, ref  System.Int16 arg1, ref  float arg2, ref  float arg3) 
+        public void MouseUp (ref  System.Int16 Button, ref  System.Int16 Shift, ref  float X, ref  float Y) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_MouseUpDelegate)
-                this.m_MouseUpDelegate (ref arg0, ref arg1, ref arg2, ref arg3);
+                this.m_MouseUpDelegate (ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void KeyDown (ref  System.Int16 arg0, ref  System.Int16 arg1) 
+        public void KeyDown (ref  System.Int16 KeyCode, ref  System.Int16 Shift) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_KeyDownDelegate)
-                this.m_KeyDownDelegate (ref arg0, ref arg1);
+                this.m_KeyDownDelegate (ref KeyCode, ref Shift);
         }
 
-        public void KeyPress (ref  System.Int16 arg0) 
+        public void KeyPress (ref  System.Int16 KeyAscii) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_KeyPressDelegate)
-                this.m_KeyPressDelegate (ref arg0);
+                this.m_KeyPressDelegate (ref KeyAscii);
         }
 
-        public void KeyUp (ref  System.Int16 arg0, ref  System.Int16 arg1) 
+        public void KeyUp (ref  System.Int16 KeyCode, ref  System.Int16 Shift) 
         {
             // Check if there is at least one delegate attached to this event
             if (null != this.m_KeyUpDelegate)
-                this.m_KeyUpDelegate (ref arg0, ref arg1);
+                this.m_KeyUpDelegate (ref KeyCode, ref Shift);
         }
         #endregion
 

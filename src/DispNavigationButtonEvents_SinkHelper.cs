@@ -50,10 +50,10 @@ namespace Microsoft.Office.Interop.Access
                 m_EnterDelegate();
         }
 
-        public void Exit(ref short a)
+        public void Exit(ref short Cancel)
         {
             if (m_ExitDelegate != null)
-                m_ExitDelegate(out a);
+                m_ExitDelegate(out Cancel);
         }
 
         public void GotFocus()
@@ -68,46 +68,46 @@ namespace Microsoft.Office.Interop.Access
                 m_LostFocusDelegate();
         }
 
-        public void DblClick(ref short a)
+        public void DblClick(ref short Cancel)
         {
             if (m_DblClickDelegate != null)
-                m_DblClickDelegate(out a);
+                m_DblClickDelegate(out Cancel);
         }
 
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseDownDelegate != null)
-                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseMoveDelegate != null)
-                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseUpDelegate != null)
-                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
         }
 
-        public void KeyDown(ref short a, ref short b)
+        public void KeyDown(ref short KeyCode, ref short Shift)
         {
             if (m_KeyDownDelegate != null)
-                m_KeyDownDelegate(ref a, ref b);
+                m_KeyDownDelegate(ref KeyCode, ref Shift);
         }
 
-        public void KeyPress(ref short a)
+        public void KeyPress(ref short KeyAscii)
         {
             if (m_KeyPressDelegate != null)
-                m_KeyPressDelegate(ref a);
+                m_KeyPressDelegate(ref KeyAscii);
         }
 
-        public void KeyUp(ref short a, ref short b)
+        public void KeyUp(ref short KeyCode, ref short Shift)
         {
             if (m_KeyUpDelegate != null)
-                m_KeyUpDelegate(ref a, ref b);
+                m_KeyUpDelegate(ref KeyCode, ref Shift);
         }
     }
 }

@@ -7,19 +7,19 @@ namespace Microsoft.Office.Interop.Access
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public sealed partial class DispPageHdrFtrInReportEvents_SinkHelper
     {
-        public void Format(ref short a1, ref short a2)
+        public void Format(ref short Cancel, ref short FormatCount)
         {
             if (this.m_FormatDelegate != null)
             {
-                this.m_FormatDelegate(out a1, ref a2);
+                this.m_FormatDelegate(out Cancel, ref FormatCount);
             }
         }
 
-        public void Print(ref short a1, ref short a2)
+        public void Print(ref short Cancel, ref short PrintCount)
         {
             if (this.m_PrintDelegate != null)
             {
-                this.m_PrintDelegate(out a1, ref a2);
+                this.m_PrintDelegate(out Cancel, ref PrintCount);
             }
         }
 
@@ -31,35 +31,35 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void DblClick(ref short a1)
+        public void DblClick(ref short Cancel)
         {
             if (this.m_DblClickDelegate != null)
             {
-                this.m_DblClickDelegate(out a1);
+                this.m_DblClickDelegate(out Cancel);
             }
         }
 
-        public void MouseDown(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseDownDelegate != null)
             {
-                this.m_MouseDownDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseMove(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseMoveDelegate != null)
             {
-                this.m_MouseMoveDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseUp(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseUpDelegate != null)
             {
-                this.m_MouseUpDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 

@@ -6,19 +6,19 @@ namespace Microsoft.Office.Interop.Access
     [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     public sealed partial class DispSectionInReportEvents_SinkHelper
     {
-        public void Format(ref short a, ref short b)
+        public void Format(ref short Cancel, ref short FormatCount)
         {
             if (m_FormatDelegate != null)
             {
-                m_FormatDelegate(out a, ref b);
+                m_FormatDelegate(out Cancel, ref FormatCount);
             }
         }
 
-        public void Print(ref short a, ref short b)
+        public void Print(ref short Cancel, ref short PrintCount)
         {
             if (m_PrintDelegate != null)
             {
-                m_PrintDelegate(out a, ref b);
+                m_PrintDelegate(out Cancel, ref PrintCount);
             }
         }
 
@@ -38,35 +38,35 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void DblClick(ref short a)
+        public void DblClick(ref short Cancel)
         {
             if (m_DblClickDelegate != null)
             {
-                m_DblClickDelegate(out a);
+                m_DblClickDelegate(out Cancel);
             }
         }
 
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseDownDelegate != null)
             {
-                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (m_MouseUpDelegate != null)
             {
-                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 

@@ -326,11 +326,11 @@ namespace Microsoft.Office.Interop.Access {
             this.m_PageDelegate = null;
         }
 
-        public void Open(ref short a)
+        public void Open(ref short Cancel)
         {
             if ((this.m_OpenDelegate != null))
             {
-                this.m_OpenDelegate(out a);
+                this.m_OpenDelegate(out Cancel);
             }
         }
         
@@ -358,19 +358,19 @@ namespace Microsoft.Office.Interop.Access {
             }
         }
         
-        public void Error(ref short a, ref short b)
+        public void Error(ref short DataErr, ref short Response)
         {
             if ((this.m_ErrorDelegate != null))
             {
-                this.m_ErrorDelegate(ref a, out b);
+                this.m_ErrorDelegate(ref DataErr, out Response);
             }
         }
         
-        public void NoData(ref short a)
+        public void NoData(ref short Cancel)
         {
             if ((this.m_NoDataDelegate != null))
             {
-                this.m_NoDataDelegate(out a);
+                this.m_NoDataDelegate(out Cancel);
             }
         }
         

@@ -34,51 +34,51 @@ namespace Microsoft.Office.Interop.Access {
         /// The delegate takes the argument as out. The handler must assign it, cannot read the
         /// value COM passed in, and its value is written back to the caller.
         /// </summary>
-        public void DblClick(ref short a) {
+        public void DblClick(ref short Cancel) {
             if ((m_DblClickDelegate != null)) {
-                m_DblClickDelegate(out a);
+                m_DblClickDelegate(out Cancel);
             }
         }
         /// <summary>
         /// The handler gets all four arguments by ref, so any changes it makes reach the caller's
         /// arguments.
         /// </summary>
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseDownDelegate != null)) {
-                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseMoveDelegate != null)) {
-                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseUpDelegate != null)) {
-                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
         /// <summary>
         /// Both arguments are passed by ref, so the handler can change what the caller sees after
         /// the event.
         /// </summary>
-        public void KeyDown(ref short a, ref short b) {
+        public void KeyDown(ref short KeyCode, ref short Shift) {
             if ((m_KeyDownDelegate != null)) {
-                m_KeyDownDelegate(ref a, ref b);
+                m_KeyDownDelegate(ref KeyCode, ref Shift);
             }
         }
         /// <summary>
         /// The handler can change the single argument, and the new value reaches the caller's
         /// argument.
         /// </summary>
-        public void KeyPress(ref short a) {
+        public void KeyPress(ref short KeyAscii) {
             if ((m_KeyPressDelegate != null)) {
-                m_KeyPressDelegate(ref a);
+                m_KeyPressDelegate(ref KeyAscii);
             }
         }
-        public void KeyUp(ref short a, ref short b) {
+        public void KeyUp(ref short KeyCode, ref short Shift) {
             if ((m_KeyUpDelegate != null)) {
-                m_KeyUpDelegate(ref a, ref b);
+                m_KeyUpDelegate(ref KeyCode, ref Shift);
             }
         }
         /// <summary>
@@ -696,28 +696,28 @@ namespace Microsoft.Office.Interop.Access {
         /// The delegate takes the argument as out, so the handler must assign it. That value is
         /// written back to the caller.
         /// </summary>
-        public void DblClick(ref short a) {
+        public void DblClick(ref short Cancel) {
             if ((m_DblClickDelegate != null)) {
-                m_DblClickDelegate(out a);
+                m_DblClickDelegate(out Cancel);
             }
         }
         /// <summary>
         /// Changes the handler makes to the ref arguments are written back to the caller's
         /// arguments.
         /// </summary>
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseDownDelegate != null)) {
-                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseMoveDelegate != null)) {
-                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((m_MouseUpDelegate != null)) {
-                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
     }
@@ -1075,9 +1075,9 @@ namespace Microsoft.Office.Interop.Access {
         /// The delegate takes the argument as out. The handler must assign it, and its value is
         /// what the caller receives.
         /// </summary>
-        public void Exit(ref short a) {
+        public void Exit(ref short Cancel) {
             if ((m_ExitDelegate != null)) {
-                m_ExitDelegate(out a);
+                m_ExitDelegate(out Cancel);
             }
         }
     }

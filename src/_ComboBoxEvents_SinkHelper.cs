@@ -8,9 +8,9 @@ namespace Microsoft.Office.Interop.Access {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public sealed partial class _ComboBoxEvents_SinkHelper : Microsoft.Office.Interop.Access._ComboBoxEvents {
-        public void BeforeUpdate(ref short a) {
+        public void BeforeUpdate(ref short Cancel) {
             if ((this.m_BeforeUpdateDelegate != null)) {
-                this.m_BeforeUpdateDelegate(out a);
+                this.m_BeforeUpdateDelegate(out Cancel);
                 return;
             }
         }
@@ -29,9 +29,9 @@ namespace Microsoft.Office.Interop.Access {
             }
         }
         
-        public void NotInList(ref string a, ref short b) {
+        public void NotInList(ref string NewData, ref short Response) {
             if ((this.m_NotInListDelegate != null)) {
-                this.m_NotInListDelegate(ref a, out b);
+                this.m_NotInListDelegate(ref NewData, out Response);
                 return;
             }
         }
@@ -43,9 +43,9 @@ namespace Microsoft.Office.Interop.Access {
             }
         }
         
-        public void Exit(ref short a) {
+        public void Exit(ref short Cancel) {
             if ((this.m_ExitDelegate != null)) {
-                this.m_ExitDelegate(out a);
+                this.m_ExitDelegate(out Cancel);
                 return;
             }
         }
@@ -71,65 +71,65 @@ namespace Microsoft.Office.Interop.Access {
             }
         }
         
-        public void DblClick(ref short a) {
+        public void DblClick(ref short Cancel) {
             if ((this.m_DblClickDelegate != null)) {
-                this.m_DblClickDelegate(out a);
+                this.m_DblClickDelegate(out Cancel);
                 return;
             }
         }
         
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((this.m_MouseDownDelegate != null)) {
-                this.m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
         }
         
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((this.m_MouseMoveDelegate != null)) {
-                this.m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
         }
         
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d) {
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y) {
             if ((this.m_MouseUpDelegate != null)) {
-                this.m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
         }
         
-        public void KeyDown(ref short a, ref short b) {
+        public void KeyDown(ref short KeyCode, ref short Shift) {
             if ((this.m_KeyDownDelegate != null)) {
-                this.m_KeyDownDelegate(ref a, ref b);
+                this.m_KeyDownDelegate(ref KeyCode, ref Shift);
                 return;
             }
         }
         
-        public void KeyPress(ref short a) {
+        public void KeyPress(ref short KeyAscii) {
             if ((this.m_KeyPressDelegate != null)) {
-                this.m_KeyPressDelegate(ref a);
+                this.m_KeyPressDelegate(ref KeyAscii);
                 return;
             }
         }
         
-        public void KeyUp(ref short a, ref short b) {
+        public void KeyUp(ref short KeyCode, ref short Shift) {
             if ((this.m_KeyUpDelegate != null)) {
-                this.m_KeyUpDelegate(ref a, ref b);
+                this.m_KeyUpDelegate(ref KeyCode, ref Shift);
                 return;
             }
         }
         
-        public void Dirty(ref short a) {
+        public void Dirty(ref short Cancel) {
             if ((this.m_DirtyDelegate != null)) {
-                this.m_DirtyDelegate(out a);
+                this.m_DirtyDelegate(out Cancel);
                 return;
             }
         }
         
-        public void Undo(ref short a) {
+        public void Undo(ref short Cancel) {
             if ((this.m_UndoDelegate != null)) {
-                this.m_UndoDelegate(out a);
+                this.m_UndoDelegate(out Cancel);
                 return;
             }
         }

@@ -10,13 +10,13 @@ namespace Microsoft.Office.Interop.Access {
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _FormEventsOld {
-        void BeginBatchEdit(ref short a);
-        void UndoBatchEdit(ref short a);
-        void BeforeBeginTransaction(ref short a, ref ADODB.Connection b);
-        void AfterBeginTransaction(ref ADODB.Connection a);
-        void BeforeCommitTransaction(ref short a, ref ADODB.Connection b);
-        void AfterCommitTransaction(ref ADODB.Connection a);
-        void RollbackTransaction(ref ADODB.Connection a);
+        void BeginBatchEdit(ref short Cancel);
+        void UndoBatchEdit(ref short Cancel);
+        void BeforeBeginTransaction(ref short Cancel, ref ADODB.Connection Connection);
+        void AfterBeginTransaction(ref ADODB.Connection Connection);
+        void BeforeCommitTransaction(ref short Cancel, ref ADODB.Connection Connection);
+        void AfterCommitTransaction(ref ADODB.Connection Connection);
+        void RollbackTransaction(ref ADODB.Connection Connection);
         void OnConnect();
         void OnDisconnect();
         void PivotTableChange(int Reason);
@@ -38,13 +38,13 @@ namespace Microsoft.Office.Interop.Access {
         void DataChange(int a);
         void Load();
         void Current();
-        void BeforeInsert(ref short a);
+        void BeforeInsert(ref short Cancel);
         void AfterInsert();
         void BeforeUpdate(ref short Cancel);
         void AfterUpdate();
-        void Delete(ref short a);
-        void BeforeDelConfirm(ref short a, ref short b);
-        void AfterDelConfirm(ref short a);
+        void Delete(ref short Cancel);
+        void BeforeDelConfirm(ref short Cancel, ref short Response);
+        void AfterDelConfirm(ref short Status);
         void Open(ref short Cancel);
         void Resize();
         void Unload(ref short Cancel);
@@ -67,7 +67,7 @@ namespace Microsoft.Office.Interop.Access {
         void ApplyFilter(ref short Cancel, ref short ApplyType);
         void Dirty(ref short Cancel);
         void Undo(ref short Cancel);
-        void RecordExit(ref short a);
+        void RecordExit(ref short Cancel);
     }
 
     [ComVisible(false)]
@@ -134,25 +134,25 @@ namespace Microsoft.Office.Interop.Access {
     }
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_BeginBatchEditEventHandler(out short a);
+    public delegate void _FormEventsOld_BeginBatchEditEventHandler(out short Cancel);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_UndoBatchEditEventHandler(out short a);
+    public delegate void _FormEventsOld_UndoBatchEditEventHandler(out short Cancel);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_BeforeBeginTransactionEventHandler(out short a, ref ADODB.Connection b);
+    public delegate void _FormEventsOld_BeforeBeginTransactionEventHandler(out short Cancel, ref ADODB.Connection Connection);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_AfterBeginTransactionEventHandler(ref ADODB.Connection a);
+    public delegate void _FormEventsOld_AfterBeginTransactionEventHandler(ref ADODB.Connection Connection);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_BeforeCommitTransactionEventHandler(out short a, ref ADODB.Connection b);
+    public delegate void _FormEventsOld_BeforeCommitTransactionEventHandler(out short Cancel, ref ADODB.Connection Connection);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_AfterCommitTransactionEventHandler(ref ADODB.Connection a);
+    public delegate void _FormEventsOld_AfterCommitTransactionEventHandler(ref ADODB.Connection Connection);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_RollbackTransactionEventHandler(ref ADODB.Connection a);
+    public delegate void _FormEventsOld_RollbackTransactionEventHandler(ref ADODB.Connection Connection);
 
     [ComVisible(false)]
     public delegate void _FormEventsOld_OnConnectEventHandler();
@@ -218,7 +218,7 @@ namespace Microsoft.Office.Interop.Access {
     public delegate void _FormEventsOld_CurrentEventHandler();
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_BeforeInsertEventHandler(out short a);
+    public delegate void _FormEventsOld_BeforeInsertEventHandler(out short Cancel);
 
     [ComVisible(false)]
     public delegate void _FormEventsOld_AfterInsertEventHandler();
@@ -230,13 +230,13 @@ namespace Microsoft.Office.Interop.Access {
     public delegate void _FormEventsOld_AfterUpdateEventHandler();
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_DeleteEventHandler(out short a);
+    public delegate void _FormEventsOld_DeleteEventHandler(out short Cancel);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_BeforeDelConfirmEventHandler(out short a, out short b);
+    public delegate void _FormEventsOld_BeforeDelConfirmEventHandler(out short Cancel, out short Response);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_AfterDelConfirmEventHandler(ref short a);
+    public delegate void _FormEventsOld_AfterDelConfirmEventHandler(ref short Status);
 
     [ComVisible(false)]
     public delegate void _FormEventsOld_OpenEventHandler(out short Cancel);
@@ -305,7 +305,7 @@ namespace Microsoft.Office.Interop.Access {
     public delegate void _FormEventsOld_UndoEventHandler(out short Cancel);
 
     [ComVisible(false)]
-    public delegate void _FormEventsOld_RecordExitEventHandler(out short a);
+    public delegate void _FormEventsOld_RecordExitEventHandler(out short Cancel);
 
     internal sealed partial class _FormEventsOld_EventProvider {
         private IConnectionPointContainer m_ConnectionPointContainer;

@@ -7,78 +7,78 @@ namespace Microsoft.Office.Interop.Access
     public  sealed partial class _FormEventsOld_SinkHelper : _FormEventsOld
     {
 
-        public void BeginBatchEdit(ref short a)
+        public void BeginBatchEdit(ref short Cancel)
         {
 
             if (m_BeginBatchEditDelegate != null)
             {
-                m_BeginBatchEditDelegate(out a);
+                m_BeginBatchEditDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void UndoBatchEdit(ref short a)
+        public void UndoBatchEdit(ref short Cancel)
         {
 
             if (m_UndoBatchEditDelegate != null)
             {
-                m_UndoBatchEditDelegate(out a);
+                m_UndoBatchEditDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void BeforeBeginTransaction(ref short a, ref ADODB.Connection b)
+        public void BeforeBeginTransaction(ref short Cancel, ref ADODB.Connection Connection)
         {
 
             if (m_BeforeBeginTransactionDelegate != null)
             {
-                m_BeforeBeginTransactionDelegate(out a, ref b);
+                m_BeforeBeginTransactionDelegate(out Cancel, ref Connection);
                 return;
             }
 
         }
 
-        public void AfterBeginTransaction(ref ADODB.Connection a)
+        public void AfterBeginTransaction(ref ADODB.Connection Connection)
         {
 
             if (m_AfterBeginTransactionDelegate != null)
             {
-                m_AfterBeginTransactionDelegate(ref a);
+                m_AfterBeginTransactionDelegate(ref Connection);
                 return;
             }
 
         }
 
-        public void BeforeCommitTransaction(ref short a, ref ADODB.Connection b)
+        public void BeforeCommitTransaction(ref short Cancel, ref ADODB.Connection Connection)
         {
 
             if (m_BeforeCommitTransactionDelegate != null)
             {
-                m_BeforeCommitTransactionDelegate(out a, ref b);
+                m_BeforeCommitTransactionDelegate(out Cancel, ref Connection);
                 return;
             }
 
         }
 
-        public void AfterCommitTransaction(ref ADODB.Connection a)
+        public void AfterCommitTransaction(ref ADODB.Connection Connection)
         {
 
             if (m_AfterCommitTransactionDelegate != null)
             {
-                m_AfterCommitTransactionDelegate(ref a);
+                m_AfterCommitTransactionDelegate(ref Connection);
                 return;
             }
 
         }
 
-        public void RollbackTransaction(ref ADODB.Connection a)
+        public void RollbackTransaction(ref ADODB.Connection Connection)
         {
 
             if (m_RollbackTransactionDelegate != null)
             {
-                m_RollbackTransactionDelegate(ref a);
+                m_RollbackTransactionDelegate(ref Connection);
                 return;
             }
 
@@ -106,12 +106,12 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void PivotTableChange(int a)
+        public void PivotTableChange(int Reason)
         {
 
             if (m_PivotTableChangeDelegate != null)
             {
-                m_PivotTableChangeDelegate(a);
+                m_PivotTableChangeDelegate(Reason);
                 return;
             }
 
@@ -260,12 +260,12 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void MouseWheel(bool a, int b)
+        public void MouseWheel(bool fAbove, int nPosition)
         {
 
             if (m_MouseWheelDelegate != null)
             {
-                m_MouseWheelDelegate(a, b);
+                m_MouseWheelDelegate(fAbove, nPosition);
                 return;
             }
 
@@ -315,12 +315,12 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void BeforeInsert(ref short a)
+        public void BeforeInsert(ref short Cancel)
         {
 
             if (m_BeforeInsertDelegate != null)
             {
-                m_BeforeInsertDelegate(out a);
+                m_BeforeInsertDelegate(out Cancel);
                 return;
             }
 
@@ -337,12 +337,12 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void BeforeUpdate(ref short a)
+        public void BeforeUpdate(ref short Cancel)
         {
 
             if (m_BeforeUpdateDelegate != null)
             {
-                m_BeforeUpdateDelegate(out a);
+                m_BeforeUpdateDelegate(out Cancel);
                 return;
             }
 
@@ -359,45 +359,45 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void Delete(ref short a)
+        public void Delete(ref short Cancel)
         {
 
             if (m_DeleteDelegate != null)
             {
-                m_DeleteDelegate(out a);
+                m_DeleteDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void BeforeDelConfirm(ref short a, ref short b)
+        public void BeforeDelConfirm(ref short Cancel, ref short Response)
         {
 
             if (m_BeforeDelConfirmDelegate != null)
             {
-                m_BeforeDelConfirmDelegate(out a, out b);
+                m_BeforeDelConfirmDelegate(out Cancel, out Response);
                 return;
             }
 
         }
 
-        public void AfterDelConfirm(ref short a)
+        public void AfterDelConfirm(ref short Status)
         {
 
             if (m_AfterDelConfirmDelegate != null)
             {
-                m_AfterDelConfirmDelegate(ref a);
+                m_AfterDelConfirmDelegate(ref Status);
                 return;
             }
 
         }
 
-        public void Open(ref short a)
+        public void Open(ref short Cancel)
         {
 
             if (m_OpenDelegate != null)
             {
-                m_OpenDelegate(out a);
+                m_OpenDelegate(out Cancel);
                 return;
             }
 
@@ -414,12 +414,12 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void Unload(ref short a)
+        public void Unload(ref short Cancel)
         {
 
             if (m_UnloadDelegate != null)
             {
-                m_UnloadDelegate(out a);
+                m_UnloadDelegate(out Cancel);
                 return;
             }
 
@@ -491,89 +491,89 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void DblClick(ref short a)
+        public void DblClick(ref short Cancel)
         {
 
             if (m_DblClickDelegate != null)
             {
-                m_DblClickDelegate(out a);
+                m_DblClickDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
 
             if (m_MouseDownDelegate != null)
             {
-                m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
 
         }
 
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
 
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
 
         }
 
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
 
             if (m_MouseUpDelegate != null)
             {
-                m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
                 return;
             }
 
         }
 
-        public void KeyDown(ref short a, ref short b)
+        public void KeyDown(ref short KeyCode, ref short Shift)
         {
 
             if (m_KeyDownDelegate != null)
             {
-                m_KeyDownDelegate(ref a, ref b);
+                m_KeyDownDelegate(ref KeyCode, ref Shift);
                 return;
             }
 
         }
 
-        public void KeyPress(ref short a)
+        public void KeyPress(ref short KeyAscii)
         {
 
             if (m_KeyPressDelegate != null)
             {
-                m_KeyPressDelegate(ref a);
+                m_KeyPressDelegate(ref KeyAscii);
                 return;
             }
 
         }
 
-        public void KeyUp(ref short a, ref short b)
+        public void KeyUp(ref short KeyCode, ref short Shift)
         {
 
             if (m_KeyUpDelegate != null)
             {
-                m_KeyUpDelegate(ref a, ref b);
+                m_KeyUpDelegate(ref KeyCode, ref Shift);
                 return;
             }
 
         }
 
-        public void Error(ref short a, ref short b)
+        public void Error(ref short DataErr, ref short Response)
         {
 
             if (m_ErrorDelegate != null)
             {
-                m_ErrorDelegate(ref a, out b);
+                m_ErrorDelegate(ref DataErr, out Response);
                 return;
             }
 
@@ -590,56 +590,56 @@ namespace Microsoft.Office.Interop.Access
 
         }
 
-        public void Filter(ref short a, ref short b)
+        public void Filter(ref short Cancel, ref short FilterType)
         {
 
             if (m_FilterDelegate != null)
             {
-                m_FilterDelegate(out a, ref b);
+                m_FilterDelegate(out Cancel, ref FilterType);
                 return;
             }
 
         }
 
-        public void ApplyFilter(ref short a, ref short b)
+        public void ApplyFilter(ref short Cancel, ref short ApplyType)
         {
 
             if (m_ApplyFilterDelegate != null)
             {
-                m_ApplyFilterDelegate(out a, ref b);
+                m_ApplyFilterDelegate(out Cancel, ref ApplyType);
                 return;
             }
 
         }
 
-        public void Dirty(ref short a)
+        public void Dirty(ref short Cancel)
         {
 
             if (m_DirtyDelegate != null)
             {
-                m_DirtyDelegate(out a);
+                m_DirtyDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void Undo(ref short a)
+        public void Undo(ref short Cancel)
         {
 
             if (m_UndoDelegate != null)
             {
-                m_UndoDelegate(out a);
+                m_UndoDelegate(out Cancel);
                 return;
             }
 
         }
 
-        public void RecordExit(ref short a)
+        public void RecordExit(ref short Cancel)
         {
 
             if (m_RecordExitDelegate != null)
             {
-                m_RecordExitDelegate(out a);
+                m_RecordExitDelegate(out Cancel);
                 return;
             }
 

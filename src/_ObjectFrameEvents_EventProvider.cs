@@ -31,11 +31,11 @@ namespace Microsoft.Office.Interop.Access
 
         public _ObjectFrameEvents_MouseUpEventHandler m_MouseUpDelegate;
 
-        public void Updated(ref short a)
+        public void Updated(ref short Code)
         {
             if ((this.m_UpdatedDelegate != null))
             {
-                this.m_UpdatedDelegate(ref a);
+                this.m_UpdatedDelegate(ref Code);
             }
         }
 
@@ -47,11 +47,11 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void Exit(ref short a)
+        public void Exit(ref short Cancel)
         {
             if ((this.m_ExitDelegate != null))
             {
-                this.m_ExitDelegate(out a);
+                this.m_ExitDelegate(out Cancel);
             }
         }
 
@@ -79,35 +79,35 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void DblClick(ref short a)
+        public void DblClick(ref short Cancel)
         {
             if ((this.m_DblClickDelegate != null))
             {
-                this.m_DblClickDelegate(out a);
+                this.m_DblClickDelegate(out Cancel);
             }
         }
 
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if ((this.m_MouseDownDelegate != null))
             {
-                this.m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if ((this.m_MouseMoveDelegate != null))
             {
-                this.m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if ((this.m_MouseUpDelegate != null))
             {
-                this.m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 

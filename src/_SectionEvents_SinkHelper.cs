@@ -13,35 +13,35 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void DblClick(ref short a)
+        public void DblClick(ref short Cancel)
         {
             if (this.m_DblClickDelegate != null)
             {
-                this.m_DblClickDelegate(out a);
+                this.m_DblClickDelegate(out Cancel);
             }
         }
 
-        public void MouseDown(ref short a, ref short b, ref float c, ref float d)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseDownDelegate != null)
             {
-                this.m_MouseDownDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseMove(ref short a, ref short b, ref float c, ref float d)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseMoveDelegate != null)
             {
-                this.m_MouseMoveDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseUp(ref short a, ref short b, ref float c, ref float d)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseUpDelegate != null)
             {
-                this.m_MouseUpDelegate(ref a, ref b, ref c, ref d);
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 

@@ -14,11 +14,11 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void BeforeUpdate(ref short a1)
+        public void BeforeUpdate(ref short Cancel)
         {
             if (this.m_BeforeUpdateDelegate != null)
             {
-                this.m_BeforeUpdateDelegate(out a1);
+                this.m_BeforeUpdateDelegate(out Cancel);
             }
         }
 
@@ -38,11 +38,11 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void Exit(ref short a1)
+        public void Exit(ref short Cancel)
         {
             if (this.m_ExitDelegate != null)
             {
-                this.m_ExitDelegate(out a1);
+                this.m_ExitDelegate(out Cancel);
             }
         }
 
@@ -62,59 +62,59 @@ namespace Microsoft.Office.Interop.Access
             }
         }
 
-        public void DblClick(ref short a1)
+        public void DblClick(ref short Cancel)
         {
             if (this.m_DblClickDelegate != null)
             {
-                this.m_DblClickDelegate(out a1);
+                this.m_DblClickDelegate(out Cancel);
             }
         }
 
-        public void MouseDown(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseDown(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseDownDelegate != null)
             {
-                this.m_MouseDownDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseDownDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseMove(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseMove(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseMoveDelegate != null)
             {
-                this.m_MouseMoveDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseMoveDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void MouseUp(ref short a1, ref short a2, ref float a3, ref float a4)
+        public void MouseUp(ref short Button, ref short Shift, ref float X, ref float Y)
         {
             if (this.m_MouseUpDelegate != null)
             {
-                this.m_MouseUpDelegate(ref a1, ref a2, ref a3, ref a4);
+                this.m_MouseUpDelegate(ref Button, ref Shift, ref X, ref Y);
             }
         }
 
-        public void KeyDown(ref short a1, ref short a2)
+        public void KeyDown(ref short KeyCode, ref short Shift)
         {
             if (this.m_KeyDownDelegate != null)
             {
-                this.m_KeyDownDelegate(ref a1, ref a2);
+                this.m_KeyDownDelegate(ref KeyCode, ref Shift);
             }
         }
 
-        public void KeyPress(ref short a1)
+        public void KeyPress(ref short KeyAscii)
         {
             if (this.m_KeyPressDelegate != null)
             {
-                this.m_KeyPressDelegate(ref a1);
+                this.m_KeyPressDelegate(ref KeyAscii);
             }
         }
 
-        public void KeyUp(ref short a1, ref short a2)
+        public void KeyUp(ref short KeyCode, ref short Shift)
         {
             if (this.m_KeyUpDelegate != null)
             {
-                this.m_KeyUpDelegate(ref a1, ref a2);
+                this.m_KeyUpDelegate(ref KeyCode, ref Shift);
             }
         }
 
