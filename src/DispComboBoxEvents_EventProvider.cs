@@ -13,11 +13,11 @@ namespace Microsoft.Office.Interop.Access {
         /// again.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint _local = null;
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // Interface identifier of the event interface whose connection point is requested. It
             // must match the dispatch interface the sink helper implements, or no events reach the
             // handlers.
-            System.Guid IID_Dispatch = new System.Guid(new byte[] {
+            System.Guid eventInterfaceId = new System.Guid(new byte[] {
                         118, 
                         82, 
                         112, 
@@ -36,8 +36,8 @@ namespace Microsoft.Office.Interop.Access {
                         29});
             // FindConnectionPoint takes the identifier by reference and hands back the connection
             // point through the out local. The field is assigned only after the call returns.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_Dispatch, out _local);
-            this.m_ConnectionPoint = _local;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             // Each entry is one sink helper carrying one handler and its own advise cookie. This
             // list is how remove and Dispose find the cookies to unadvise.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -37,12 +37,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeginBatchEditDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeginBatchEditDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -59,11 +59,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeginBatchEditDelegate != null && oEventSinkHelperrrrrrrr.m_BeginBatchEditDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeginBatchEditDelegate != null && oEventSinkHelper.m_BeginBatchEditDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -94,12 +94,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_UndoBatchEditDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_UndoBatchEditDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -116,11 +116,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_UndoBatchEditDelegate != null && oEventSinkHelperrrrrrrr.m_UndoBatchEditDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_UndoBatchEditDelegate != null && oEventSinkHelper.m_UndoBatchEditDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -151,12 +151,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeBeginTransactionDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeBeginTransactionDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -173,11 +173,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeBeginTransactionDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeBeginTransactionDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeBeginTransactionDelegate != null && oEventSinkHelper.m_BeforeBeginTransactionDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -208,12 +208,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterBeginTransactionDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterBeginTransactionDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -230,11 +230,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterBeginTransactionDelegate != null && oEventSinkHelperrrrrrrr.m_AfterBeginTransactionDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterBeginTransactionDelegate != null && oEventSinkHelper.m_AfterBeginTransactionDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -265,12 +265,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeCommitTransactionDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeCommitTransactionDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -287,11 +287,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeCommitTransactionDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeCommitTransactionDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeCommitTransactionDelegate != null && oEventSinkHelper.m_BeforeCommitTransactionDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -322,12 +322,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterCommitTransactionDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterCommitTransactionDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -344,11 +344,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterCommitTransactionDelegate != null && oEventSinkHelperrrrrrrr.m_AfterCommitTransactionDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterCommitTransactionDelegate != null && oEventSinkHelper.m_AfterCommitTransactionDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -379,12 +379,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_RollbackTransactionDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_RollbackTransactionDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -401,11 +401,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_RollbackTransactionDelegate != null && oEventSinkHelperrrrrrrr.m_RollbackTransactionDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_RollbackTransactionDelegate != null && oEventSinkHelper.m_RollbackTransactionDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -436,12 +436,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_OnConnectDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_OnConnectDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -458,11 +458,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_OnConnectDelegate != null && oEventSinkHelperrrrrrrr.m_OnConnectDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_OnConnectDelegate != null && oEventSinkHelper.m_OnConnectDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -493,12 +493,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_OnDisconnectDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_OnDisconnectDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -515,11 +515,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_OnDisconnectDelegate != null && oEventSinkHelperrrrrrrr.m_OnDisconnectDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_OnDisconnectDelegate != null && oEventSinkHelper.m_OnDisconnectDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -550,12 +550,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_PivotTableChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_PivotTableChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -572,11 +572,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_PivotTableChangeDelegate != null && oEventSinkHelperrrrrrrr.m_PivotTableChangeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_PivotTableChangeDelegate != null && oEventSinkHelper.m_PivotTableChangeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -607,12 +607,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_QueryDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_QueryDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -629,11 +629,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_QueryDelegate != null && oEventSinkHelperrrrrrrr.m_QueryDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_QueryDelegate != null && oEventSinkHelper.m_QueryDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -664,12 +664,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeQueryDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeQueryDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -686,11 +686,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeQueryDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeQueryDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeQueryDelegate != null && oEventSinkHelper.m_BeforeQueryDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -721,12 +721,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_SelectionChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_SelectionChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -743,11 +743,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_SelectionChangeDelegate != null && oEventSinkHelperrrrrrrr.m_SelectionChangeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_SelectionChangeDelegate != null && oEventSinkHelper.m_SelectionChangeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -778,12 +778,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CommandBeforeExecuteDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CommandBeforeExecuteDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -800,11 +800,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CommandBeforeExecuteDelegate != null && oEventSinkHelperrrrrrrr.m_CommandBeforeExecuteDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CommandBeforeExecuteDelegate != null && oEventSinkHelper.m_CommandBeforeExecuteDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -835,12 +835,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CommandCheckedDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CommandCheckedDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -857,11 +857,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CommandCheckedDelegate != null && oEventSinkHelperrrrrrrr.m_CommandCheckedDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CommandCheckedDelegate != null && oEventSinkHelper.m_CommandCheckedDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -892,12 +892,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CommandEnabledDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CommandEnabledDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -914,11 +914,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CommandEnabledDelegate != null && oEventSinkHelperrrrrrrr.m_CommandEnabledDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CommandEnabledDelegate != null && oEventSinkHelper.m_CommandEnabledDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -949,12 +949,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CommandExecuteDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CommandExecuteDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -971,11 +971,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CommandExecuteDelegate != null && oEventSinkHelperrrrrrrr.m_CommandExecuteDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CommandExecuteDelegate != null && oEventSinkHelper.m_CommandExecuteDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1006,12 +1006,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DataSetChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DataSetChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1028,11 +1028,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DataSetChangeDelegate != null && oEventSinkHelperrrrrrrr.m_DataSetChangeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DataSetChangeDelegate != null && oEventSinkHelper.m_DataSetChangeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1063,12 +1063,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeScreenTipDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeScreenTipDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1085,11 +1085,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeScreenTipDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeScreenTipDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeScreenTipDelegate != null && oEventSinkHelper.m_BeforeScreenTipDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1120,12 +1120,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeRenderDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeRenderDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1142,11 +1142,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeRenderDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeRenderDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeRenderDelegate != null && oEventSinkHelper.m_BeforeRenderDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1177,12 +1177,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterRenderDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterRenderDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1199,11 +1199,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterRenderDelegate != null && oEventSinkHelperrrrrrrr.m_AfterRenderDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterRenderDelegate != null && oEventSinkHelper.m_AfterRenderDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1234,12 +1234,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterFinalRenderDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterFinalRenderDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1256,11 +1256,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterFinalRenderDelegate != null && oEventSinkHelperrrrrrrr.m_AfterFinalRenderDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterFinalRenderDelegate != null && oEventSinkHelper.m_AfterFinalRenderDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1291,12 +1291,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterLayoutDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterLayoutDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1313,11 +1313,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterLayoutDelegate != null && oEventSinkHelperrrrrrrr.m_AfterLayoutDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterLayoutDelegate != null && oEventSinkHelper.m_AfterLayoutDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1348,12 +1348,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_MouseWheelDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_MouseWheelDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1370,11 +1370,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_MouseWheelDelegate != null && oEventSinkHelperrrrrrrr.m_MouseWheelDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_MouseWheelDelegate != null && oEventSinkHelper.m_MouseWheelDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1405,12 +1405,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ViewChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ViewChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1427,11 +1427,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ViewChangeDelegate != null && oEventSinkHelperrrrrrrr.m_ViewChangeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ViewChangeDelegate != null && oEventSinkHelper.m_ViewChangeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1462,12 +1462,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DataChangeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DataChangeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1484,11 +1484,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DataChangeDelegate != null && oEventSinkHelperrrrrrrr.m_DataChangeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DataChangeDelegate != null && oEventSinkHelper.m_DataChangeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1519,12 +1519,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_LoadDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_LoadDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1541,11 +1541,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_LoadDelegate != null && oEventSinkHelperrrrrrrr.m_LoadDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_LoadDelegate != null && oEventSinkHelper.m_LoadDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1576,12 +1576,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CurrentDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CurrentDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1598,11 +1598,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CurrentDelegate != null && oEventSinkHelperrrrrrrr.m_CurrentDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CurrentDelegate != null && oEventSinkHelper.m_CurrentDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1633,12 +1633,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeInsertDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeInsertDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1655,11 +1655,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeInsertDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeInsertDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeInsertDelegate != null && oEventSinkHelper.m_BeforeInsertDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1690,12 +1690,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterInsertDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterInsertDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1712,11 +1712,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterInsertDelegate != null && oEventSinkHelperrrrrrrr.m_AfterInsertDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterInsertDelegate != null && oEventSinkHelper.m_AfterInsertDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1747,12 +1747,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeUpdateDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeUpdateDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1769,11 +1769,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeUpdateDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeUpdateDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeUpdateDelegate != null && oEventSinkHelper.m_BeforeUpdateDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1804,12 +1804,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterUpdateDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterUpdateDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1826,11 +1826,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterUpdateDelegate != null && oEventSinkHelperrrrrrrr.m_AfterUpdateDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterUpdateDelegate != null && oEventSinkHelper.m_AfterUpdateDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1861,12 +1861,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DeleteDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DeleteDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1883,11 +1883,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DeleteDelegate != null && oEventSinkHelperrrrrrrr.m_DeleteDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DeleteDelegate != null && oEventSinkHelper.m_DeleteDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1918,12 +1918,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_BeforeDelConfirmDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_BeforeDelConfirmDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1940,11 +1940,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_BeforeDelConfirmDelegate != null && oEventSinkHelperrrrrrrr.m_BeforeDelConfirmDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_BeforeDelConfirmDelegate != null && oEventSinkHelper.m_BeforeDelConfirmDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1975,12 +1975,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_AfterDelConfirmDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_AfterDelConfirmDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -1997,11 +1997,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_AfterDelConfirmDelegate != null && oEventSinkHelperrrrrrrr.m_AfterDelConfirmDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_AfterDelConfirmDelegate != null && oEventSinkHelper.m_AfterDelConfirmDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2032,12 +2032,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_OpenDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_OpenDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2054,11 +2054,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_OpenDelegate != null && oEventSinkHelperrrrrrrr.m_OpenDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_OpenDelegate != null && oEventSinkHelper.m_OpenDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2089,12 +2089,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ResizeDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ResizeDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2111,11 +2111,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ResizeDelegate != null && oEventSinkHelperrrrrrrr.m_ResizeDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ResizeDelegate != null && oEventSinkHelper.m_ResizeDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2146,12 +2146,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_UnloadDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_UnloadDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2168,11 +2168,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_UnloadDelegate != null && oEventSinkHelperrrrrrrr.m_UnloadDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_UnloadDelegate != null && oEventSinkHelper.m_UnloadDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2203,12 +2203,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_CloseDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_CloseDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2225,11 +2225,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_CloseDelegate != null && oEventSinkHelperrrrrrrr.m_CloseDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_CloseDelegate != null && oEventSinkHelper.m_CloseDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2260,12 +2260,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ActivateDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ActivateDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2282,11 +2282,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ActivateDelegate != null && oEventSinkHelperrrrrrrr.m_ActivateDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ActivateDelegate != null && oEventSinkHelper.m_ActivateDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2317,12 +2317,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DeactivateDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DeactivateDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2339,11 +2339,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DeactivateDelegate != null && oEventSinkHelperrrrrrrr.m_DeactivateDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DeactivateDelegate != null && oEventSinkHelper.m_DeactivateDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2374,12 +2374,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_GotFocusDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_GotFocusDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2396,11 +2396,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_GotFocusDelegate != null && oEventSinkHelperrrrrrrr.m_GotFocusDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_GotFocusDelegate != null && oEventSinkHelper.m_GotFocusDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2431,12 +2431,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_LostFocusDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_LostFocusDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2453,11 +2453,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_LostFocusDelegate != null && oEventSinkHelperrrrrrrr.m_LostFocusDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_LostFocusDelegate != null && oEventSinkHelper.m_LostFocusDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2488,12 +2488,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ClickDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ClickDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2510,11 +2510,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ClickDelegate != null && oEventSinkHelperrrrrrrr.m_ClickDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ClickDelegate != null && oEventSinkHelper.m_ClickDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2545,12 +2545,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DblClickDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DblClickDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2567,11 +2567,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DblClickDelegate != null && oEventSinkHelperrrrrrrr.m_DblClickDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DblClickDelegate != null && oEventSinkHelper.m_DblClickDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2602,12 +2602,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_MouseDownDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_MouseDownDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2624,11 +2624,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_MouseDownDelegate != null && oEventSinkHelperrrrrrrr.m_MouseDownDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_MouseDownDelegate != null && oEventSinkHelper.m_MouseDownDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2659,12 +2659,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_MouseMoveDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_MouseMoveDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2681,11 +2681,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_MouseMoveDelegate != null && oEventSinkHelperrrrrrrr.m_MouseMoveDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_MouseMoveDelegate != null && oEventSinkHelper.m_MouseMoveDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2716,12 +2716,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_MouseUpDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_MouseUpDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2738,11 +2738,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_MouseUpDelegate != null && oEventSinkHelperrrrrrrr.m_MouseUpDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_MouseUpDelegate != null && oEventSinkHelper.m_MouseUpDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2773,12 +2773,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_KeyDownDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_KeyDownDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2795,11 +2795,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_KeyDownDelegate != null && oEventSinkHelperrrrrrrr.m_KeyDownDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_KeyDownDelegate != null && oEventSinkHelper.m_KeyDownDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2830,12 +2830,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_KeyPressDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_KeyPressDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2852,11 +2852,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_KeyPressDelegate != null && oEventSinkHelperrrrrrrr.m_KeyPressDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_KeyPressDelegate != null && oEventSinkHelper.m_KeyPressDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2887,12 +2887,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_KeyUpDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_KeyUpDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2909,11 +2909,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_KeyUpDelegate != null && oEventSinkHelperrrrrrrr.m_KeyUpDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_KeyUpDelegate != null && oEventSinkHelper.m_KeyUpDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -2944,12 +2944,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ErrorDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ErrorDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -2966,11 +2966,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ErrorDelegate != null && oEventSinkHelperrrrrrrr.m_ErrorDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ErrorDelegate != null && oEventSinkHelper.m_ErrorDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3001,12 +3001,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_TimerDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_TimerDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3023,11 +3023,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_TimerDelegate != null && oEventSinkHelperrrrrrrr.m_TimerDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_TimerDelegate != null && oEventSinkHelper.m_TimerDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3058,12 +3058,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_FilterDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_FilterDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3080,11 +3080,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_FilterDelegate != null && oEventSinkHelperrrrrrrr.m_FilterDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_FilterDelegate != null && oEventSinkHelper.m_FilterDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3115,12 +3115,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_ApplyFilterDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_ApplyFilterDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3137,11 +3137,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_ApplyFilterDelegate != null && oEventSinkHelperrrrrrrr.m_ApplyFilterDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_ApplyFilterDelegate != null && oEventSinkHelper.m_ApplyFilterDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3172,12 +3172,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_DirtyDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_DirtyDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3194,11 +3194,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_DirtyDelegate != null && oEventSinkHelperrrrrrrr.m_DirtyDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_DirtyDelegate != null && oEventSinkHelper.m_DirtyDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3229,12 +3229,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_UndoDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_UndoDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3251,11 +3251,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_UndoDelegate != null && oEventSinkHelperrrrrrrr.m_UndoDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_UndoDelegate != null && oEventSinkHelper.m_UndoDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -3286,12 +3286,12 @@ namespace Microsoft.Office.Interop.Access
                     {
                         Init();
                     }
-                    _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = new _FormEventsOld_SinkHelper();
+                    _FormEventsOld_SinkHelper oEventSinkHelper = new _FormEventsOld_SinkHelper();
                     int dwCookie;
-                    m_ConnectionPoint.Advise(oEventSinkHelperrrrrrrr, out dwCookie);
-                    oEventSinkHelperrrrrrrr.m_dwCookie = dwCookie;
-                    oEventSinkHelperrrrrrrr.m_RecordExitDelegate = value;
-                    m_aEventSinkHelpers.Add(oEventSinkHelperrrrrrrr);
+                    m_ConnectionPoint.Advise(oEventSinkHelper, out dwCookie);
+                    oEventSinkHelper.m_dwCookie = dwCookie;
+                    oEventSinkHelper.m_RecordExitDelegate = value;
+                    m_aEventSinkHelpers.Add(oEventSinkHelper);
                 }
                 finally
                 {
@@ -3308,11 +3308,11 @@ namespace Microsoft.Office.Interop.Access
                         int cEventSinkHelpers = m_aEventSinkHelpers.Count;
                         for (int i = 0; i < cEventSinkHelpers; i++)
                         {
-                            _FormEventsOld_SinkHelper oEventSinkHelperrrrrrrr = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
-                            if (oEventSinkHelperrrrrrrr.m_RecordExitDelegate != null && oEventSinkHelperrrrrrrr.m_RecordExitDelegate.Equals(value) == true)
+                            _FormEventsOld_SinkHelper oEventSinkHelper = (_FormEventsOld_SinkHelper)m_aEventSinkHelpers[i];
+                            if (oEventSinkHelper.m_RecordExitDelegate != null && oEventSinkHelper.m_RecordExitDelegate.Equals(value) == true)
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
-                                m_ConnectionPoint.Unadvise(oEventSinkHelperrrrrrrr.m_dwCookie);
+                                m_ConnectionPoint.Unadvise(oEventSinkHelper.m_dwCookie);
                                 if (cEventSinkHelpers == 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
