@@ -12,10 +12,10 @@ namespace Microsoft.Office.Interop.Access
         void Init()
         {
             // Query for the IConnectionPoint
-            Guid iid_IConnectionPoint;
+            Guid eventInterfaceId;
             IConnectionPoint tmp;
 
-            iid_IConnectionPoint = new Guid(new byte[] {
+            eventInterfaceId = new Guid(new byte[] {
                 0x05,
                 0xE9,
                 0xD9,
@@ -34,7 +34,7 @@ namespace Microsoft.Office.Interop.Access
                 0x07 });
 
             m_ConnectionPointContainer.FindConnectionPoint(
-                ref iid_IConnectionPoint,
+                ref eventInterfaceId,
                 out tmp);
 
             m_ConnectionPoint = tmp;
@@ -89,10 +89,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_FormatDelegate != null) && helper.m_FormatDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_FormatDelegate != null) && helper.m_FormatDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -166,10 +163,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_PrintDelegate != null) && helper.m_PrintDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_PrintDelegate != null) && helper.m_PrintDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -243,10 +237,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_ClickDelegate != null) && helper.m_ClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -320,10 +311,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_DblClickDelegate != null) && helper.m_DblClickDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_DblClickDelegate != null) && helper.m_DblClickDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -397,10 +385,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_MouseDownDelegate != null) && helper.m_MouseDownDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -474,10 +459,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_MouseMoveDelegate != null) && helper.m_MouseMoveDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
@@ -551,10 +533,7 @@ namespace Microsoft.Office.Interop.Access
 
                             helper = (_PageHdrFtrInReportEvents_SinkHelper)m_aEventSinkHelpers[index];
 
-                            bool temp_0001 = (helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(handler);
-
-
-                            if (temp_0001)
+                            if ((helper.m_MouseUpDelegate != null) && helper.m_MouseUpDelegate.Equals(handler))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
