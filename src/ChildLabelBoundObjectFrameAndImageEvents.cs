@@ -445,9 +445,9 @@ namespace Microsoft.Office.Interop.Access
                 // or one for a handler that was never added, does nothing.
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -465,11 +465,11 @@ namespace Microsoft.Office.Interop.Access
                                     // back to its connection, so it must be the one Advise
                                     // returned.
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
-                                    // num is the count taken before RemoveAt. With num = 3 the
+                                    // count is the number of helpers taken before RemoveAt. With count = 3 the
                                     // list drops to 2 and the connection point is kept. Only when
-                                    // num was 1, so this helper was the last one, does the code go
+                                    // count was 1, so this helper was the last one, does the code go
                                     // on to release the connection point.
-                                    if (num > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -483,9 +483,9 @@ namespace Microsoft.Office.Interop.Access
                                 }
                             }
                             // This is reached when the helper holds no Click delegate or holds a
-                            // different one. The loop stops once all num helpers have been
+                            // different one. The loop stops once all helpers counted have been
                             // checked.
-                            if (++index >= num)
+                            if (++index >= count)
                             {
                                 break;
                             }
@@ -510,9 +510,9 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -525,7 +525,7 @@ namespace Microsoft.Office.Interop.Access
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
                                     // The same rule applies as for Click: the connection point is
                                     // kept while other helpers remain in the list.
-                                    if (num > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -537,7 +537,7 @@ namespace Microsoft.Office.Interop.Access
                                     break;
                                 }
                             }
-                            if (++index >= num)
+                            if (++index >= count)
                             {
                                 break;
                             }
@@ -562,9 +562,9 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -575,7 +575,7 @@ namespace Microsoft.Office.Interop.Access
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
-                                    if (num > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -585,7 +585,7 @@ namespace Microsoft.Office.Interop.Access
                                     break;
                                 }
                             }
-                            if (++index >= num)
+                            if (++index >= count)
                             {
                                 break;
                             }
@@ -610,9 +610,9 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -623,7 +623,7 @@ namespace Microsoft.Office.Interop.Access
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
-                                    if (num > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -633,7 +633,7 @@ namespace Microsoft.Office.Interop.Access
                                     break;
                                 }
                             }
-                            if (++index >= num)
+                            if (++index >= count)
                             {
                                 break;
                             }
@@ -658,9 +658,9 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (this.m_aEventSinkHelpers != null)
                 {
-                    int num = this.m_aEventSinkHelpers.Count;
+                    int count = this.m_aEventSinkHelpers.Count;
                     int index = 0;
-                    if (0 < num)
+                    if (0 < count)
                     {
                         while (true)
                         {
@@ -671,7 +671,7 @@ namespace Microsoft.Office.Interop.Access
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(index);
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
-                                    if (num > 1)
+                                    if (count > 1)
                                     {
                                         break;
                                     }
@@ -681,7 +681,7 @@ namespace Microsoft.Office.Interop.Access
                                     break;
                                 }
                             }
-                            if (++index >= num)
+                            if (++index >= count)
                             {
                                 break;
                             }

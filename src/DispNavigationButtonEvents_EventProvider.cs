@@ -65,7 +65,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -76,7 +76,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -124,7 +124,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -135,7 +135,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -183,7 +183,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -194,7 +194,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -242,7 +242,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -253,7 +253,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -301,7 +301,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -312,7 +312,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -360,7 +360,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -371,7 +371,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -419,7 +419,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -430,7 +430,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -478,7 +478,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -489,7 +489,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -537,7 +537,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -548,7 +548,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -596,7 +596,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -607,7 +607,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -655,7 +655,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -666,7 +666,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 
@@ -714,7 +714,7 @@ namespace Microsoft.Office.Interop.Access
             {
                 if (m_aEventSinkHelpers != null)
                 {
-                    int hc = m_aEventSinkHelpers.Count;
+                    int count = m_aEventSinkHelpers.Count;
 
                     for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                     {
@@ -725,7 +725,7 @@ namespace Microsoft.Office.Interop.Access
 
                             m_ConnectionPoint.Unadvise(pSinkHelper.m_dwCookie);
 
-                            if (hc <= 1)
+                            if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
 

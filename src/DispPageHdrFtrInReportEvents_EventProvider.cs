@@ -107,14 +107,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_FormatDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -131,17 +131,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_FormatDelegate != null)
                                 {
                                     if (helper.m_FormatDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -152,8 +152,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -176,14 +176,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_PrintDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -200,17 +200,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_PrintDelegate != null)
                                 {
                                     if (helper.m_PrintDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -221,8 +221,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -245,14 +245,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_ClickDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -269,17 +269,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_ClickDelegate != null)
                                 {
                                     if (helper.m_ClickDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -290,8 +290,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -314,14 +314,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_DblClickDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -338,17 +338,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_DblClickDelegate != null)
                                 {
                                     if (helper.m_DblClickDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -359,8 +359,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -383,14 +383,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_MouseDownDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -407,17 +407,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_MouseDownDelegate != null)
                                 {
                                     if (helper.m_MouseDownDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -428,8 +428,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -452,14 +452,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_MouseMoveDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -476,17 +476,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_MouseMoveDelegate != null)
                                 {
                                     if (helper.m_MouseMoveDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -497,8 +497,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -521,14 +521,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_MouseUpDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -545,17 +545,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_MouseUpDelegate != null)
                                 {
                                     if (helper.m_MouseUpDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -566,8 +566,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
@@ -590,14 +590,14 @@ namespace Microsoft.Office.Interop.Access
                 try
                 {
                     DispPageHdrFtrInReportEvents_SinkHelper helper;
-                    int num;
+                    int cookie;
                     if (this.m_ConnectionPoint == null)
                     {
                         this.Init();
                     }
                     helper = new DispPageHdrFtrInReportEvents_SinkHelper();
-                    this.m_ConnectionPoint.Advise(helper, out num);
-                    helper.m_dwCookie = num;
+                    this.m_ConnectionPoint.Advise(helper, out cookie);
+                    helper.m_dwCookie = cookie;
                     helper.m_PaintDelegate = value;
                     this.m_aEventSinkHelpers.Add(helper);
                 }
@@ -614,17 +614,17 @@ namespace Microsoft.Office.Interop.Access
                     if (this.m_aEventSinkHelpers != null)
                     {
                         int count = this.m_aEventSinkHelpers.Count;
-                        int num2 = 0;
+                        int index = 0;
                         if (0 < count)
                         {
                             while (true)
                             {
-                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[num2];
+                                DispPageHdrFtrInReportEvents_SinkHelper helper = (DispPageHdrFtrInReportEvents_SinkHelper)this.m_aEventSinkHelpers[index];
                                 if (helper.m_PaintDelegate != null)
                                 {
                                     if (helper.m_PaintDelegate.Equals(value))
                                     {
-                                        this.m_aEventSinkHelpers.RemoveAt(num2);
+                                        this.m_aEventSinkHelpers.RemoveAt(index);
                                         this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                                         if (count <= 1)
                                         {
@@ -635,8 +635,8 @@ namespace Microsoft.Office.Interop.Access
                                         break;
                                     }
                                 }
-                                num2++;
-                                if (num2 >= count)
+                                index++;
+                                if (index >= count)
                                 {
                                     break;
                                 }
