@@ -465,9 +465,9 @@ namespace Microsoft.Office.Interop.Access
                                     // back to its connection, so it must be the one Advise
                                     // returned.
                                     this.m_ConnectionPoint.Unadvise(helperItem.m_dwCookie);
-                                    // count is the number of helpers taken before RemoveAt. With count = 3 the
-                                    // list drops to 2 and the connection point is kept. Only when
-                                    // count was 1, so this helper was the last one, does the code go
+                                    // count is the number of helpers taken before RemoveAt. With
+                                    // count = 3 the list drops to 2 and the connection point is kept.
+                                    // Only when count was 1, so this helper was the last one, does the code go
                                     // on to release the connection point.
                                     if (count > 1)
                                     {
